@@ -1,0 +1,9 @@
+using System;
+
+/// <summary>
+/// Marker attribute; its constructor ignores the type argument and stores nothing.
+/// </summary>
+public sealed class MonoPInvokeCallbackAttribute : Attribute {
+	public MonoPInvokeCallbackAttribute(Type type) {
+	}
+}
