@@ -16,13 +16,14 @@ public class Backold_Position : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
     {
-	    // Runs every frame while GridPlay.isparticleplay1 is true; this class never clears it.
+	    // The flag is cleared in the same frame, so each raise starts one pair of timers.
 	    if(GridPlay.isparticleplay1)
         {
             StartCoroutine(Layer_Off(15));
             // The layer hides at 15 s, then at 17 s the salad becomes clickable and starts
             // pulsing.
             StartCoroutine(AssetCollide(17));
+            GridPlay.isparticleplay1 = false;
         }	
 	}
 

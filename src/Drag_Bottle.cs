@@ -49,7 +49,7 @@ public class Drag_Bottle : MonoBehaviour
     IEnumerator Move_Bottle(float WaitTime)
     {
         yield return new WaitForSeconds(WaitTime);
-        iTween.MoveTo(GameObject.Find("bottles"), iTween.Hash("x", -8.67f, "y", -1.653266f, "islocal", true, "easerype", iTween.EaseType.linear, "speed", 0.2f));
+        iTween.MoveTo(GameObject.Find("bottles"), iTween.Hash("x", -8.67f, "y", -1.653266f, "islocal", true, "easetype", iTween.EaseType.linear, "speed", 0.2f));
         StartCoroutine(Active_Home(0.5f));
     }
 

@@ -49,6 +49,7 @@ public class Drag_Salid3 : MonoBehaviour
     IEnumerator Check_Value(float WaitTime)
     {
         yield return new WaitForSeconds(WaitTime);
+        GameObject.Find("Tawa1").GetComponent<BoxCollider>().enabled = true;
         // Only levels 1 to 4 move a piece. Other values still bring the indicator back.
         if (GridPlay.isvalue == 1)
         {
