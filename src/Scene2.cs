@@ -13,6 +13,8 @@ public class scene2 : MonoBehaviour {
 		// Sets the shared GameManager flag when this stage opens. Its effect lies outside this
 		// class.
 		GameManager.Instance.ind_ch = true;
+		// The chick counter lives on GameManager for the whole run, so each visit starts it again.
+		GameManager.Instance.counter = 0;
 		// Forces a 3:2 aspect so the hard-coded world positions below land on screen on every
 		// device.
 		Camera.main.aspect = 1.5f;

@@ -49,8 +49,8 @@ public class collider3 : MonoBehaviour
                 GameObject.Find("comp").GetComponent<AudioSource>().Play();
                 GameObject.Find("com").GetComponent<ParticleSystem>().Play();
 
-                // The counter lives on the GameManager singleton and is never reset here, so its
-                // starting value decides when the reveal fires.
+                // The counter lives on the GameManager singleton; scene2 resets it when the hatchery
+                // starts, so the seventh placement brings it to 7.
                 GameManager.Instance.counter +=1;
                 Debug.Log(GameManager.Instance.counter);
                 // The check is for equality, so the reveal starts once, on the exact placement

@@ -289,7 +289,7 @@ public class scene5 : MonoBehaviour {
     }
     IEnumerator moff3() {
         GameObject.Find("msound").GetComponent<AudioSource>().Stop();
-        GameObject.Find("calbtn").GetComponent<AudioSource>().Stop();
+        GameObject.Find("calbtn").GetComponent<AudioSource>().Play();
         GameObject.Find("hit").GetComponent<ParticleSystem>().Play();
         GameObject.Find("qeema-strip").GetComponent<ParticleSystem>().Stop();
         yield return new WaitForSeconds(0.2f);
