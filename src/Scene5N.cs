@@ -116,7 +116,7 @@ public class Scene5N : MonoBehaviour
         // The callback runs on this object, which holds attach_drag_salt, not on the moving pack.
         // The collider is enabled only after the move ends, so the pack cannot be dragged
         // mid-flight.
-        iTween.MoveTo(salt_pack, iTween.Hash("x", 6.0f, "delay", 0.5f, "time",1f,"easetype","easeInOuBack", "oncomplete", "attach_drag_salt", "oncompletetarget", this.gameObject));
+        iTween.MoveTo(salt_pack, iTween.Hash("x", 6.0f, "delay", 0.5f, "time",1f,"easetype","easeInOutBack", "oncomplete", "attach_drag_salt", "oncompletetarget", this.gameObject));
         salt_btn.GetComponent<Animator>().enabled = false;
         // Disabling the Button component, not the GameObject, keeps the icon visible but stops
         // repeat presses from starting a second tween.
@@ -134,7 +134,7 @@ public class Scene5N : MonoBehaviour
     public void milk()
     {
         click_sound.GetComponent<AudioSource>().Play();
-        iTween.MoveTo(milk_pack, iTween.Hash("x", 6.0f, "delay", 0.5f, "time", 1f, "easetype", "easeInOuBack", "oncomplete", "attach_drag_milk", "oncompletetarget", this.gameObject));
+        iTween.MoveTo(milk_pack, iTween.Hash("x", 6.0f, "delay", 0.5f, "time", 1f, "easetype", "easeInOutBack", "oncomplete", "attach_drag_milk", "oncompletetarget", this.gameObject));
         milk_btn.GetComponent<Animator>().enabled = false;
         milk_btn.GetComponent<UnityEngine.UI.Button>().enabled = false;
     }
@@ -150,7 +150,7 @@ public class Scene5N : MonoBehaviour
     public void flour()
     {
         click_sound.GetComponent<AudioSource>().Play();
-        iTween.MoveTo(flour_pack, iTween.Hash("x", 6f, "delay", 0.5f, "time", 1f, "easetype", "easeInOuBack", "oncomplete", "attach_drag_flour", "oncompletetarget", this.gameObject));
+        iTween.MoveTo(flour_pack, iTween.Hash("x", 6f, "delay", 0.5f, "time", 1f, "easetype", "easeInOutBack", "oncomplete", "attach_drag_flour", "oncompletetarget", this.gameObject));
         flour_btn.GetComponent<Animator>().enabled = false;
         flour_btn.GetComponent<UnityEngine.UI.Button>().enabled = false;
     }
@@ -166,7 +166,7 @@ public class Scene5N : MonoBehaviour
     public void water()
     {
         click_sound.GetComponent<AudioSource>().Play();
-        iTween.MoveTo(water_pack, iTween.Hash("x", 6f, "delay", 0.5f, "time", 1f, "easetype", "easeInOuBack", "oncomplete", "attach_drag_water", "oncompletetarget", this.gameObject));
+        iTween.MoveTo(water_pack, iTween.Hash("x", 6f, "delay", 0.5f, "time", 1f, "easetype", "easeInOutBack", "oncomplete", "attach_drag_water", "oncompletetarget", this.gameObject));
         water_btn.GetComponent<Animator>().enabled = false;
         water_btn.GetComponent<UnityEngine.UI.Button>().enabled = false;
     }
@@ -182,9 +182,9 @@ public class Scene5N : MonoBehaviour
     public void cheese()
     {
         click_sound.GetComponent<AudioSource>().Play();
-        iTween.MoveTo(cheese_pack, iTween.Hash("x", 5f, "delay", 0.5f, "time", 1f, "easetype", "easeInOuBack", "oncomplete", "attach_drag_cheese", "oncompletetarget", this.gameObject));
+        iTween.MoveTo(cheese_pack, iTween.Hash("x", 5f, "delay", 0.5f, "time", 1f, "easetype", "easeInOutBack", "oncomplete", "attach_drag_cheese", "oncompletetarget", this.gameObject));
         // The plate moves in beside the cheese pack to the same x.
-        iTween.MoveTo(plate, iTween.Hash("x", 5f, "delay", 0.5f, "time", 1f, "easetype", "easeInOuBack"));
+        iTween.MoveTo(plate, iTween.Hash("x", 5f, "delay", 0.5f, "time", 1f, "easetype", "easeInOutBack"));
         cheese_btn.GetComponent<Animator>().enabled = false;
         cheese_btn.GetComponent<UnityEngine.UI.Button>().enabled = false;
     }
@@ -219,7 +219,7 @@ public class Scene5N : MonoBehaviour
         iTween.MoveTo(salt_pack, iTween.Hash("position", new Vector3(6f, 0f, 0f), "delay", 0.5f, "time", 0.5f));
         particle.GetComponent<ParticleSystem>().Stop();
         yield return new WaitForSeconds(1f);
-        iTween.MoveTo(salt_pack, iTween.Hash("x", 10f, "delay", 0.5f, "time", 1f, "easetype", "easeInOuBack"));
+        iTween.MoveTo(salt_pack, iTween.Hash("x", 10f, "delay", 0.5f, "time", 1f, "easetype", "easeInOutBack"));
         yield return new WaitForSeconds(1f);
         task_complete_sound.GetComponent<AudioSource>().Play();
         star_particle.transform.position = new Vector3(0.39f, 0f, 0f);
@@ -247,7 +247,7 @@ public class Scene5N : MonoBehaviour
         iTween.MoveTo(milk_pack, iTween.Hash("position", new Vector3(6f, 0f, 0f), "delay", 0.5f, "time", 0.5f));
         milk_anim.GetComponent<Animator>().enabled = false;
         yield return new WaitForSeconds(1f);
-        iTween.MoveTo(milk_pack, iTween.Hash("x", 10f, "delay", 0.5f, "time", 1f, "easetype", "easeInOuBack"));
+        iTween.MoveTo(milk_pack, iTween.Hash("x", 10f, "delay", 0.5f, "time", 1f, "easetype", "easeInOutBack"));
         yield return new WaitForSeconds(1f);
         task_complete_sound.GetComponent<AudioSource>().Play();
         star_particle.transform.position = new Vector3(0.39f, 0f, 0f);
@@ -271,7 +271,7 @@ public class Scene5N : MonoBehaviour
         iTween.MoveTo(flour_pack, iTween.Hash("position", new Vector3(6f, 0f, 0f), "delay", 0.5f, "time", 0.5f));
         particle.GetComponent<ParticleSystem>().Stop();
         yield return new WaitForSeconds(1f);
-        iTween.MoveTo(flour_pack, iTween.Hash("x", 10f, "delay", 0.5f, "time", 1f, "easetype", "easeInOuBack"));
+        iTween.MoveTo(flour_pack, iTween.Hash("x", 10f, "delay", 0.5f, "time", 1f, "easetype", "easeInOutBack"));
         yield return new WaitForSeconds(1f);
         task_complete_sound.GetComponent<AudioSource>().Play();
         star_particle.transform.position = new Vector3(0.39f, 0f, 0f);
@@ -297,7 +297,7 @@ public class Scene5N : MonoBehaviour
         iTween.MoveTo(water_pack, iTween.Hash("position", new Vector3(6f, 0f, 0f), "delay", 0.5f, "time", 0.5f));
         particle.GetComponent<ParticleSystem>().Stop();
         yield return new WaitForSeconds(1f);
-        iTween.MoveTo(water_pack, iTween.Hash("x", 10f, "delay", 0.5f, "time", 1f, "easetype", "easeInOuBack"));
+        iTween.MoveTo(water_pack, iTween.Hash("x", 10f, "delay", 0.5f, "time", 1f, "easetype", "easeInOutBack"));
         yield return new WaitForSeconds(1f);
         task_complete_sound.GetComponent<AudioSource>().Play();
         star_particle.transform.position = new Vector3(0.39f, 0f, 0f);
