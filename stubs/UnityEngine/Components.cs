@@ -8,7 +8,6 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
-        public AudioClip clip;
         public bool isPlaying { get; private set; }
         /// <summary>Clips played with PlayOneShot, in order.</summary>
         public readonly List<AudioClip> oneShots = new List<AudioClip>();

@@ -320,7 +320,7 @@ namespace UnityEngine
         public static float time => frameCount * 0.02f;
     }
 
-    public enum KeyCode { None, Escape, Space, Return }
+    public enum KeyCode { None, Escape }
 
     public static class Input
     {

@@ -134,7 +134,6 @@ namespace UnityEngine
         public Coroutine StartCoroutine(string methodName, object value = null) =>
             Engine.StartCoroutine(this, (IEnumerator)Invoke(methodName, value, true));
         public static void print(object message) => Debug.Log(message);
-        public void StopAllCoroutines() => Engine.coroutines.ForEach(c => { if (c.owner == this) c.done = true; });
 
         public void Invoke(string methodName, float time) =>
             Engine.invokes.Add((this, methodName, Time.time + time));

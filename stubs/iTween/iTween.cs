@@ -121,7 +121,7 @@ public class iTween : MonoBehaviour
         if (p < 1) return;
         if (loop == LoopType.none) { finished = true; Destroy(this); }
         else if (loop == LoopType.pingPong) forward = !forward;
-        elapsed = 0;
+        elapsed = Math.Max(0, elapsed - time);
         if (!args.Contains("oncomplete")) return;
         var target = args.Contains("oncompletetarget") ? (GameObject)args["oncompletetarget"] : gameObject;
         target.SendMessage((string)args["oncomplete"], args.Contains("oncompleteparams") ? args["oncompleteparams"] : null);
