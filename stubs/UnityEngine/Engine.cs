@@ -261,13 +261,6 @@ namespace UnityEngine
             ElneRexAds.bannerShown = false;
         }
 
-        /// <summary>Loads a scene as the engine would, at once: the current one goes, the builder runs.</summary>
-        public static void Load(object scene)
-        {
-            Engine.pendingLoad = scene;
-            Engine.Frame(null);
-        }
-
         public static void Frame() => Engine.Frame(null);
         public static void Frames(int count) { for (int i = 0; i < count; i++) Engine.Frame(null); }
 
