@@ -168,7 +168,7 @@ namespace UnityEngine
         }
 
         /// <summary>The object the pointer acts on, reached only through an enabled collider.</summary>
-        static bool Reachable(GameObject go) =>
+        internal static bool Reachable(GameObject go) =>
             go != null && go.activeInHierarchy && go.components.OfType<Collider>().Any(c => c != null && c.enabled);
 
         internal static void Frame(Action input)
@@ -282,7 +282,7 @@ namespace UnityEngine
             bool held = false;
             Engine.Frame(() =>
             {
-                if (!go.activeInHierarchy || !go.components.OfType<Collider>().Any(c => c != null && c.enabled)) return;
+                if (!Engine.Reachable(go)) return;
                 held = true;
                 Input.mousePosition = from;
                 foreach (var b in go.components.OfType<MonoBehaviour>().ToList()) if (b != null && b.enabled) b.Call("OnMouseDown", null);
