@@ -67,7 +67,7 @@ namespace UnityEngine
         {
             foreach (var b in Live()) Wake(b);
             foreach (var b in Live())
-                if (b.awoken && b.enabled && !b.started && b != null)
+                if (b.awoken && b.enabled && !b.started)
                 {
                     b.started = true;
                     b.Call("Start", null);
@@ -78,7 +78,7 @@ namespace UnityEngine
         {
             var c = new Coroutine { owner = owner };
             if (!owner.gameObject.activeInHierarchy) { Debug.Log("Coroutine couldn't be started: the object is inactive"); c.done = true; return c; }
-            c.stack.Push(routine);
+            c.routine = routine;
             coroutines.Add(c);
             Step(c);
             return c;
@@ -87,20 +87,8 @@ namespace UnityEngine
         /// <summary>Runs a coroutine to its next yield.</summary>
         static void Step(Coroutine c)
         {
-            while (c.stack.Count > 0)
-            {
-                if (c.owner == null || !c.owner.gameObject.activeInHierarchy) { c.done = true; return; }
-                var top = c.stack.Peek();
-                if (!top.MoveNext()) { c.stack.Pop(); continue; }
-                switch (top.Current)
-                {
-                    case WaitForSeconds w: c.resumeAt = Time.time + w.seconds; return;
-                    case Coroutine other: c.waitingFor = other; return;
-                    case IEnumerator nested: c.stack.Push(nested); continue;
-                    default: c.resumeAt = Time.time + Time.deltaTime / 2; return;
-                }
-            }
-            c.done = true;
+            if (!c.routine.MoveNext()) { c.done = true; return; }
+            c.resumeAt = Time.time + (c.routine.Current is WaitForSeconds w ? w.seconds : Time.deltaTime / 2);
         }
 
         static void RunCoroutines()
@@ -109,8 +97,7 @@ namespace UnityEngine
             {
                 if (c.done) continue;
                 if (c.owner == null || !c.owner.gameObject.activeInHierarchy) { c.done = true; continue; }
-                if (c.waitingFor != null) { if (!c.waitingFor.done) continue; c.waitingFor = null; }
-                else if (Time.time + 1e-4f < c.resumeAt) continue;
+                if (Time.time + 1e-4f < c.resumeAt) continue;
                 Step(c);
             }
             coroutines.RemoveAll(c => c.done);
@@ -125,7 +112,7 @@ namespace UnityEngine
             }
         }
 
-        static void Message(GameObject go, string name, object arg, bool enabledOnly)
+        internal static void Message(GameObject go, string name, object arg, bool enabledOnly)
         {
             foreach (var b in Behaviours(go))
                 if (!enabledOnly || b.enabled) b.Call(name, arg);
@@ -285,7 +272,7 @@ namespace UnityEngine
                 if (!Engine.Reachable(go)) return;
                 held = true;
                 Input.mousePosition = from;
-                foreach (var b in go.components.OfType<MonoBehaviour>().ToList()) if (b != null && b.enabled) b.Call("OnMouseDown", null);
+                Engine.Message(go, "OnMouseDown", null, true);
             });
             for (int i = 1; i <= frames && held; i++)
             {
@@ -293,8 +280,8 @@ namespace UnityEngine
                 Engine.Frame(() =>
                 {
                     Input.mousePosition = Vector3.Lerp(from, end, i / (float)frames);
-                    foreach (var b in go.components.OfType<MonoBehaviour>().ToList())
-                        if (b != null && b.enabled) { b.Call("OnMouseDrag", null); if (last) b.Call("OnMouseUp", null); }
+                    Engine.Message(go, "OnMouseDrag", null, true);
+                    if (last) Engine.Message(go, "OnMouseUp", null, true);
                 });
             }
         }

@@ -119,10 +119,9 @@ namespace UnityEngine
 
     public class Coroutine
     {
-        internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
+        internal IEnumerator routine;
         internal MonoBehaviour owner;
         internal float resumeAt;
-        internal Coroutine waitingFor;
         internal bool done;
     }
 
