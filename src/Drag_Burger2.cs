@@ -37,8 +37,7 @@ public class Drag_Burger2 : MonoBehaviour
             Fryingsound.Stop();
             Destroy(GameObject.Find("Piece2.2").GetComponent<Drag_burger1>());
             GameObject.Find("Piece2.2").transform.localPosition = new Vector3(-4.423823f, 1.469226f, 0);
-            // Turns the indicator on, where the beef and third piece turn theirs off.
-            Indicator.SetActive(true);
+            Indicator.SetActive(false);
             smoke.Stop();
 
             Chese_Asset();

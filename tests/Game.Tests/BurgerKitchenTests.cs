@@ -210,6 +210,7 @@ public class BurgerKitchenTests : HostTest
         AssertAt(x, y, piece);
         Assert.True(Served(piece));
         Assert.False(Frying(piece) || Smoking(piece));
+        Assert.False(indicator.activeSelf);
         Assert.True(Collider("4-cheese").enabled);
         Assert.True(Collider("Tawa1").enabled);
         Host.Run(1);
