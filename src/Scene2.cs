@@ -15,6 +15,8 @@ public class scene2 : MonoBehaviour {
 		GameManager.Instance.ind_ch = true;
 		// The chick counter lives on GameManager for the whole run, so each visit starts it again.
 		GameManager.Instance.counter = 0;
+		// So does num, the count of machine passes that scene3 reloads on.
+		GameManager.Instance.num = 0;
 		// Forces a 3:2 aspect so the hard-coded world positions below land on screen on every
 		// device.
 		Camera.main.aspect = 1.5f;

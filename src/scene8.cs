@@ -16,6 +16,8 @@ public class scene8: MonoBehaviour {
 		// Forces a 3:2 width-to-height ratio whatever the screen is. For example, a
 		// 1200-pixel-wide view renders as if it were 800 pixels tall.
 		Camera.main.aspect = 1.5f;
+		// scene9's count of boxes lives on GameManager for the whole run, so each visit starts it again.
+		GameManager.Instance.num = 0;
 		// Only the first belt button is made live at start. Every later button is switched on by
 		// the step before it.
 		GameObject.Find ("bon").GetComponent<Animator> ().enabled = true;

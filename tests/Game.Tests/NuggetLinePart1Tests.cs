@@ -215,22 +215,30 @@ public class NuggetLinePart1Tests : HostTest
     }
 
     [Fact]
-    public void Scene3RunsTheMachineTwiceThenLoadsSceneFour()
+    public void Scene3RunsTheMachineTwiceOnEveryVisitThenLoadsSceneFour()
     {
         Host.Scenes["scene3"] = Scene3;
-        Scene3();
-        Pass();
-        Assert.Equal(1, GameManager.Instance.num);
-        Assert.Equal(new object[] { "scene3" }, Host.Loads);
+        for (int visit = 0; visit < 2; visit++)
+        {
+            // The hatchery opens and its "next" leads on to the machine; GameManager is kept across the loads.
+            Scene2();
+            Host.Frame();
+            Host.Click("next");
+            Host.Loads.Clear();
+            Scene3();
+            Pass();
+            Assert.Equal(1, GameManager.Instance.num);
+            Assert.Equal(new object[] { "scene3" }, Host.Loads);
 
-        Pass();
-        Assert.Equal(2, GameManager.Instance.num);
-        Host.Run(3f);
-        AssertAt(-1.05f, 0, Find("c3"));
-        AssertAt(6.22f, 0, Find("c2"));
-        Assert.True(Shown("on") && Shown("on5"));
-        NextLoads(4);
-        Assert.Equal(new object[] { "scene3", "LoadingScene" }, Host.Loads);
+            Pass();
+            Assert.Equal(2, GameManager.Instance.num);
+            Host.Run(3f);
+            AssertAt(-1.05f, 0, Find("c3"));
+            AssertAt(6.22f, 0, Find("c2"));
+            Assert.True(Shown("on") && Shown("on5"));
+            NextLoads(4);
+            Assert.Equal(new object[] { "scene3", "LoadingScene" }, Host.Loads);
+        }
     }
 
     // scene4: peel, cut and wash.
