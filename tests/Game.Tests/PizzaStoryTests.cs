@@ -30,6 +30,22 @@ public class PizzaStoryTests : HostTest
 
     static bool Armed(GameObject go) => go.GetComponent<Button>().enabled;
 
+    /// <summary>A drop target, with the Rigidbody that makes its triggers fire.</summary>
+    static GameObject Target(string name, float x, float y)
+    {
+        var go = Make(name, typeof(BoxCollider), typeof(Rigidbody));
+        go.transform.position = new Vector3(x, y, 0);
+        return go;
+    }
+
+    /// <summary>A dragged item as the scene wires it: Drag, and a Drop that sends the scene's handler when it touches the target.</summary>
+    static void Droppable(GameObject item, GameObject target, MonoBehaviour scene, string handler)
+    {
+        item.AddComponent<Drag>();
+        var drop = item.AddComponent<Drop>();
+        (drop.target, drop.receiver, drop.messageName) = (target, scene.gameObject, handler);
+    }
+
     static void AssertLoadsAfter(float seconds, int sceneNumber)
     {
         Host.Run(seconds - 0.1f);
@@ -238,6 +254,7 @@ public class PizzaStoryTests : HostTest
     [Fact]
     public void BlenderTakesTheFiveIngredientsInTurnThenBlendsAndLoadsSceneSixteen()
     {
+        MakeCamera();
         var mix = Scene<Scene5N>();
         Set(mix, "salt_btn|milk_btn|flour_btn|water_btn|cheese_btn|blender_btn", UiButton);
         Set(mix, "particle|star_particle", Particles);
@@ -257,7 +274,10 @@ public class PizzaStoryTests : HostTest
         var presses = new UnityEngine.Events.UnityAction[] { mix.salt, mix.milk, mix.flour, mix.water, mix.cheese, mix.blender };
         for (int i = 0; i < 6; i++) Wire(buttons[i], presses[i], i == 0);
         var packs = new[] { mix.salt_pack, mix.milk_pack, mix.flour_pack, mix.water_pack };
-        var pours = new Action[] { mix.salt_pour, mix.milk_pour, mix.flour_pour, mix.water_pour };
+        var pours = new[] { "salt_pour", "milk_pour", "flour_pour", "water_pour", "cheese_pour" };
+        GameObject spot = Target("bowl_spot", 0, 2), blender = Target("blender", -5, 0);
+        for (int i = 0; i < 5; i++) Droppable(i < 4 ? packs[i] : mix.cheese_pack, spot, mix, pours[i]);
+        Droppable(mix.bowl, blender, mix, "blender_on");
         var layers = new[] { mix.bowl_salt, mix.bowl_milk, mix.bowl_flour, mix.bowl_water };
         var filled = new[] { new Vector3(1, 1, 64), new Vector3(0.9f, 0.6f, 64), new Vector3(0.9f, 1, 64), new Vector3(0.9f, 0.6f, 64) };
         Host.Frame();
@@ -269,7 +289,15 @@ public class PizzaStoryTests : HostTest
             Assert.Equal(6f, packs[i].transform.position.x, 2);
             Assert.True(packs[i].GetComponent<BoxCollider>().enabled);
             Assert.False(Armed(buttons[i + 1]));
-            pours[i]();
+            if (i == 0)
+            {
+                Host.Drag(packs[i], new Vector3(1.5f, 2, 0));
+                Host.Run(1f);
+                Assert.NotNull(packs[i].GetComponent<Drag>());
+                Assert.False(mix.salt_pouroing_sound.GetComponent<AudioSource>().isPlaying);
+            }
+            Host.Drag(packs[i], spot.transform.position);
+            Assert.Null(packs[i].GetComponent<Drag>());
             Host.Run(6.6f);
             Assert.Equal(filled[i], layers[i].transform.localScale);
             Assert.Equal(10f, packs[i].transform.position.x, 2);
@@ -279,7 +307,7 @@ public class PizzaStoryTests : HostTest
         Host.Run(1.6f);
         Assert.Equal(5f, mix.cheese_pack.transform.position.x, 2);
         Assert.True(mix.cheese_pack.GetComponent<BoxCollider>().enabled);
-        mix.cheese_pour();
+        Host.Drag(mix.cheese_pack, spot.transform.position);
         Host.Run(3.1f);
         AssertAt(0f, -1f, mix.cheese_pack);
         Assert.Same(mix.bowl.transform, mix.cheese_pack.transform.parent);
@@ -287,7 +315,7 @@ public class PizzaStoryTests : HostTest
         Assert.True(mix.bowl.GetComponent<BoxCollider>().enabled && mix.indicator1.GetComponent<Animator>().enabled);
         Assert.False(Armed(mix.blender_btn));
 
-        mix.blender_on();
+        Host.Drag(mix.bowl, blender.transform.position);
         Host.Click(mix.blender_btn);
         Assert.True(mix.blender_sound.GetComponent<AudioSource>().isPlaying);
         Host.Run(4.1f);
@@ -375,16 +403,20 @@ public class PizzaStoryTests : HostTest
         for (int type = 1; type <= 4; type++)
         {
             Host.Reset();
+            MakeCamera();
             pack = Scene<Scene8N>();
+            Set(pack, "pizza_box", typeof(SpriteRenderer), typeof(BoxCollider), typeof(Rigidbody));
+            pack.pizza_box.transform.position = new Vector3(3, 0, 0);
             pizzas = new GameObject[4];
             for (int i = 0; i < 4; i++)
             {
                 pizzas[i] = Make("piza-" + (i + 1), typeof(Animator), typeof(BoxCollider));
                 pizzas[i].GetComponent<Animator>().enabled = false;
                 pizzas[i].GetComponent<BoxCollider>().enabled = false;
+                pizzas[i].transform.position = new Vector3(-4, 0, 0);
+                Droppable(pizzas[i], pack.pizza_box, pack, "packing");
             }
             pack.pizza1 = pizzas[0]; pack.pizza2 = pizzas[1]; pack.pizza3 = pizzas[2]; pack.pizza4 = pizzas[3];
-            Set(pack, "pizza_box", typeof(SpriteRenderer));
             Set(pack, "particles", Particles);
             Set(pack, "star_sound|scene_comp_sound", Sound);
             Set(pack, "loading_canvas");
@@ -397,7 +429,8 @@ public class PizzaStoryTests : HostTest
                 Assert.Equal(i == type - 1, pizzas[i].GetComponent<BoxCollider>().enabled);
             }
         }
-        pack.packing();
+        Host.Drag(pizzas[3], pack.pizza_box.transform.position);
+        Assert.Null(pizzas[3].GetComponent<Drag>());
         Host.Run(1.1f);
         var box = pack.pizza_box.GetComponent<SpriteRenderer>();
         Assert.Same(pack.pizza_box_close, box.sprite);
