@@ -17,9 +17,9 @@ public class Back_Button : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // GetKey is true on every frame the key is held, so a fresh ScaleTo tween is started each
-        // frame until release.
-        if (Input.GetKey(KeyCode.Escape))
+        // GetKeyDown is true only in the frame the key goes down, so one ScaleTo tween runs per
+        // press.
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             // The exit prompt is shown by scaling it up to 1 in local scale; it is expected to sit
             // at a smaller scale until then.

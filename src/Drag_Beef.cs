@@ -32,6 +32,9 @@ public class Drag_Beef : MonoBehaviour
         {
             Dragaudio.Play();
             Fryingsound.Stop();
+            // Ends a fry still running, so its loop neither darkens the served piece nor turns the
+            // griddle off again.
+            StopAllCoroutines();
             Destroy(GameObject.Find("3-beef").GetComponent<Drag_burger1>());
             GameObject.Find("2-meat").GetComponent<BoxCollider>().enabled = false;
             // Re-enables the pan trigger, which the darkening loop turned off.

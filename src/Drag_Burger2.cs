@@ -35,6 +35,9 @@ public class Drag_Burger2 : MonoBehaviour
 
             Dragaudio.Play();
             Fryingsound.Stop();
+            // Ends a fry still running, so its loop neither darkens the served piece nor turns the
+            // griddle off again.
+            StopAllCoroutines();
             Destroy(GameObject.Find("Piece2.2").GetComponent<Drag_burger1>());
             GameObject.Find("Piece2.2").transform.localPosition = new Vector3(-4.423823f, 1.469226f, 0);
             Indicator.SetActive(false);

@@ -30,6 +30,9 @@ public class Drag_Burger3 : MonoBehaviour
 
             Dragaudio.Play();
             Fryingsound.Stop();
+            // Ends a fry still running, so its loop neither darkens the served piece nor turns the
+            // griddle off again.
+            StopAllCoroutines();
             Destroy(GameObject.Find("piece3").GetComponent<Drag_burger1>());
             // Pan trigger re-enabled on drop, since the fade switched it off.
             GameObject.Find("Tawa1").GetComponent<BoxCollider>().enabled = true;

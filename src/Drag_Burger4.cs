@@ -33,6 +33,9 @@ public class Drag_Burger4 : MonoBehaviour
         {
             Dragaudio.Play();
             Fryingsound.Stop();
+            // Ends a fry still running, so its loop neither darkens the served piece nor turns the
+            // griddle off again.
+            StopAllCoroutines();
             // Removing the Drag_burger1 component before moving the piece keeps the player from
             // dragging it away from its fixed spot.
             Destroy(GameObject.Find("piece4").GetComponent<Drag_burger1>());

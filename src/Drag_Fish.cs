@@ -33,6 +33,9 @@ public class Drag_Fish : MonoBehaviour
         {
             Dragaudio.Play();
             Fryingsound.Stop();
+            // Ends a fry still running, so its loop neither darkens the served piece nor turns the
+            // griddle off again.
+            StopAllCoroutines();
             // Removing the drag component fixes the fish at its serving position so it cannot be
             // picked up again.
             Destroy(GameObject.Find("2-fish").GetComponent<Drag_burger1>());

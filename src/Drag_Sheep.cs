@@ -33,6 +33,9 @@ public class Drag_Sheep : MonoBehaviour
         {
             Dragaudio.Play();
             Fryingsound.Stop();
+            // Ends a fry still running, so its loop neither darkens the served piece nor turns the
+            // griddle off again.
+            StopAllCoroutines();
             // The piece is found by name. If "6-sheep" is missing from the scene, Find returns
             // null and this line throws.
             Destroy(GameObject.Find("6-sheep").GetComponent<Drag_burger1>());

@@ -32,6 +32,9 @@ public class Drag_Piece1 : MonoBehaviour
         {
             Dragaudio.Play();
             Fryingsound.Stop();
+            // Ends a fry still running, so its loop neither darkens the served piece nor turns the
+            // griddle off again.
+            StopAllCoroutines();
             // Removing the drag component pins the piece so it cannot be moved again during the
             // 5-second wait before the scene changes.
             Destroy(GameObject.Find("Piece2").GetComponent<Drag_burger1>());
@@ -39,7 +42,7 @@ public class Drag_Piece1 : MonoBehaviour
             GameObject.Find("Piece2").transform.localPosition = new UnityEngine.Vector3(-4.303823f, 2.979227f, 0f);
             Indicator.SetActive(false);
             smoke.Stop();
-            // Each "Drag" contact starts its own timer, so repeated contacts queue repeated loads.
+            // Each "Drag" contact starts the timer again, as StopAllCoroutines above ends the last one.
             StartCoroutine(New_Scene(5.0f));
         }
         if (col.gameObject.tag == "ChangeColor")

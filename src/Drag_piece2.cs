@@ -32,6 +32,9 @@ public class Drag_Piece2 : MonoBehaviour
         {
             Dragaudio.Play();
             Fryingsound.Stop();
+            // Ends a fry still running, so its loop neither darkens the served piece nor turns the
+            // griddle off again.
+            StopAllCoroutines();
             // Pins "Piece1" by removing its drag component, then moves it to the shared serving
             // position.
             Destroy(GameObject.Find("Piece1").GetComponent<Drag_burger1>());

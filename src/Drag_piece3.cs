@@ -32,6 +32,9 @@ public class Drag_Piece3 : MonoBehaviour
         {
             Dragaudio.Play();
             Fryingsound.Stop();
+            // Ends a fry still running, so its loop neither darkens the served piece nor turns the
+            // griddle off again.
+            StopAllCoroutines();
             // Removing the drag component stops the piece from moving again once it is served.
             Destroy(GameObject.Find("piece3.3").GetComponent<Drag_burger1>());
             GameObject.Find("Tawa1").GetComponent<BoxCollider>().enabled = true;
@@ -40,7 +43,7 @@ public class Drag_Piece3 : MonoBehaviour
             GameObject.Find("piece3.3").transform.localPosition = new UnityEngine.Vector3(-4.303823f, 2.979227f, 0f);
             Indicator.SetActive(false);
             smoke.Stop();
-            // Each serve starts its own timer, and the earliest one to finish performs the load.
+            // Each serve starts the timer again, as StopAllCoroutines above ends the last one.
             StartCoroutine(New_Scene(5.0f));
         }
         if (col.gameObject.tag == "ChangeColor")

@@ -33,6 +33,9 @@ public class Drag_Piece4 : MonoBehaviour
         {
             Dragaudio.Play();
             Fryingsound.Stop();
+            // Ends a fry still running, so its loop neither darkens the served piece nor turns the
+            // griddle off again.
+            StopAllCoroutines();
             // Removing the drag component keeps the served piece fixed until the scene changes.
             Destroy(GameObject.Find("piece4.4").GetComponent<Drag_burger1>());
             GameObject.Find("Tawa1").GetComponent<BoxCollider>().enabled = true;

@@ -36,6 +36,9 @@ public class Draw_Burger1 : MonoBehaviour
         {
             Dragaudio.Play();
             Fryingsound.Stop();
+            // Ends a fry still running, so its loop neither darkens the served piece nor turns the
+            // griddle off again.
+            StopAllCoroutines();
             Destroy(GameObject.Find("Piece1.1").GetComponent<Drag_burger1>());
             smoke.Stop();
             // The griddle collider is turned back on inside Chese_Asset here, not in this block.

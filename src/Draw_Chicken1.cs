@@ -33,6 +33,9 @@ public class Draw_Chicken1 : MonoBehaviour
         {
             Dragaudio.Play();
             Fryingsound.Stop();
+            // Ends a fry still running, so its loop neither darkens the served piece nor turns the
+            // griddle off again.
+            StopAllCoroutines();
             // Removing Drag_burger1 keeps the served chicken from being dragged again.
             Destroy(GameObject.Find("1-chicken").GetComponent<Drag_burger1>());
             // Disables the meat collider so no second meat can be chosen.

@@ -252,9 +252,9 @@ public class GridPlay : MonoBehaviour
         // Unlocks the buttons and shows the clock at the same moment, 1.2 s after the tap.
         StartCoroutine(Button_ColideOn1(1.2f));
         StartCoroutine(Indicator_Wait(5));
-        // The timers from one tap are never cancelled. Tap at 0 s and again at 2 s: the second
-        // clock appears at 3.2 s, and the first tap's clockoff hides it at 6 s, two seconds before
-        // its own clockoff at 8 s.
+        // A new tap cancels the last tap's pending clockoff, so the clock stays until 6 s after
+        // the latest tap.
+        CancelInvoke("clockoff");
         Invoke("clockoff", 6);
 
     }
@@ -309,6 +309,7 @@ public class GridPlay : MonoBehaviour
         Button_CollideOff2();
         StartCoroutine(Button_ColideOn2(1.2f));
         StartCoroutine(Indicator_Wait(5));
+        CancelInvoke("clockoff");
         Invoke("clockoff", 6);
     }
     void Button_CollideOff2()
@@ -346,6 +347,7 @@ public class GridPlay : MonoBehaviour
         Button_CollideOff3();
         StartCoroutine(Button_ColideOn3(1.2f));
         StartCoroutine(Indicator_Wait(5));
+        CancelInvoke("clockoff");
         Invoke("clockoff", 6);
     }
     void Button_CollideOff3()
@@ -383,6 +385,7 @@ public class GridPlay : MonoBehaviour
         Button_CollideOff4();
         StartCoroutine(Button_ColideOn4(1.2f));
         StartCoroutine(Indicator_Wait(5));
+        CancelInvoke("clockoff");
         Invoke("clockoff", 6);
     }
     void Button_CollideOff4()
@@ -431,6 +434,7 @@ public class GridPlay : MonoBehaviour
         StartCoroutine(Indicator_Wait(5));
         Chicken_ButtonOff1();
         StartCoroutine(Chicken_ButtonOn1(1.2f));
+        CancelInvoke("clockoff");
         Invoke("clockoff", 6);
     }
     /// <summary>
@@ -483,6 +487,7 @@ public class GridPlay : MonoBehaviour
         StartCoroutine(Indicator_Wait(5));
         Chicken_ButtonOff2();
         StartCoroutine(Chicken_ButtonOn2(1.2f));
+        CancelInvoke("clockoff");
         Invoke("clockoff", 6);
     }
     void Chicken_ButtonOff2()
@@ -528,6 +533,7 @@ public class GridPlay : MonoBehaviour
         StartCoroutine(Indicator_Wait(5));
         Chicken_ButtonOff3();
         StartCoroutine(Chicken_ButtonOn3(1.2f));
+        CancelInvoke("clockoff");
         Invoke("clockoff", 6);
 
     }
@@ -574,6 +580,7 @@ public class GridPlay : MonoBehaviour
         StartCoroutine(Indicator_Wait(5));
         Chicken_ButtonOff4();
         StartCoroutine(Chicken_ButtonOn4(1.2f));
+        CancelInvoke("clockoff");
         Invoke("clockoff", 6);
     }
     void Chicken_ButtonOff4()
@@ -619,6 +626,7 @@ public class GridPlay : MonoBehaviour
         StartCoroutine(Indicator_Wait(5));
         Salid_ButtonOff1();
         StartCoroutine(Salid_ButtonOn1(1.2f));
+        CancelInvoke("clockoff");
         Invoke("clockoff", 6);
     }
     /// <summary>
@@ -661,6 +669,7 @@ public class GridPlay : MonoBehaviour
         StartCoroutine(Indicator_Wait(5));
         Salid_ButtonOff2();
         StartCoroutine(Salid_ButtonOn2(1.2f));
+        CancelInvoke("clockoff");
         Invoke("clockoff", 6);
 
     }
@@ -697,6 +706,7 @@ public class GridPlay : MonoBehaviour
         StartCoroutine(Indicator_Wait(5));
         Salid_ButtonOff3();
         StartCoroutine(Salid_ButtonOn3(1.2f));
+        CancelInvoke("clockoff");
         Invoke("clockoff", 6);
     }
     void Salid_ButtonOff3()
@@ -732,6 +742,7 @@ public class GridPlay : MonoBehaviour
         StartCoroutine(Indicator_Wait(5));
         Salid_ButtonOff4();
         StartCoroutine(Salid_ButtonOn4(1.2f));
+        CancelInvoke("clockoff");
         Invoke("clockoff", 6);
     }
     void Salid_ButtonOff4()

@@ -27,7 +27,8 @@ public class ReverseNormals : MonoBehaviour {
 	            mesh.SetTriangles(triangles, m);
 	        }
 		}
-			// For the Mesh collider.
-			GetComponent<MeshCollider> ().sharedMesh = filter.mesh;
+			// For the Mesh collider, where the object has one.
+			var meshCollider = GetComponent<MeshCollider> ();
+			if (meshCollider != null) meshCollider.sharedMesh = filter.mesh;
 	}
 }

@@ -9,6 +9,7 @@ public class Scene1N : MonoBehaviour {
 	public GameObject loading_canvas,exit,scene_comp_sound;
 	private int wheel1_id = 0;
 	private int wheel2_id = 0;
+	private static GameObject music;   // the bg_sound kept from the first title visit
 
 
 	void Start () {
@@ -18,10 +19,12 @@ public class Scene1N : MonoBehaviour {
 		loading_canvas.SetActive (false);
 		// 3.4 s lets the intro ride finish before the bike is frozen in place.
 		Invoke ("stopbike", 3.4f);
-		bg_sound.GetComponent<AudioSource> ().Play ();
+		if (music == null) bg_sound.GetComponent<AudioSource> ().Play ();
 		bike_sound.GetComponent<AudioSource> ().Play ();
-		// The music object outlives scene loads, so the music continues into later scenes.
-		DontDestroyOnLoad (bg_sound);
+		// The music object outlives scene loads, so the music continues into later scenes. A
+		// later title visit drops its own copy and keeps the one already playing.
+		if (music != null) { Destroy (bg_sound); bg_sound = music; }
+		DontDestroyOnLoad (music = bg_sound);
 	}
 	void stopbike(){
 		bike_sound.GetComponent<AudioSource> ().Stop ();

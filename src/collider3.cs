@@ -21,6 +21,8 @@ public class collider3 : MonoBehaviour
         if (this.gameObject.transform.name == "collidera")
         {
             yield return new WaitForSeconds(.1f);
+            // A piece that came in again during the wait was already handled by its first entry.
+            if (!col.enabled) yield break;
             // Each branch moves its piece to a fixed local x on the row at y -1.97, stepping by
             // about 0.8 to 0.9 per piece, from -4.3 for bchick up to 0.78 for bchick6.
             if (col.gameObject.transform.name == "bchick")

@@ -173,7 +173,7 @@ namespace UnityEngine
                 RunCoroutines();
                 foreach (var b in Live()) if (b.isActiveAndEnabled && b.started) b.Call("LateUpdate", null);
             }
-            finally { inFrame = false; }
+            finally { inFrame = false; Input.keysDown.Clear(); }
             EndOfFrame();
         }
 
@@ -225,7 +225,7 @@ namespace UnityEngine
             pendingLoad = null;
             Time.frameCount = 0;
             PlayerPrefs.values.Clear();
-            Input.keys.Clear();
+            Input.keys.Clear(); Input.keysDown.Clear();
             Input.mousePosition = Vector3.zero;
             Application.quitRequested = false;
         }
@@ -288,7 +288,8 @@ namespace UnityEngine
 
         public static void HoldKey(KeyCode key, bool held = true)
         {
-            if (held) Input.keys.Add(key); else Input.keys.Remove(key);
+            if (held && Input.keys.Add(key)) Input.keysDown.Add(key);
+            else if (!held) Input.keys.Remove(key);
         }
     }
 
@@ -305,7 +306,10 @@ namespace UnityEngine
     public static class Input
     {
         internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
+        internal static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
         public static bool GetKey(KeyCode key) => keys.Contains(key);
+        /// <summary>True in the first frame a key is held.</summary>
+        public static bool GetKeyDown(KeyCode key) => keysDown.Contains(key);
         public static Vector3 mousePosition { get; internal set; }
     }
 

@@ -136,6 +136,9 @@ namespace UnityEngine
 
         public void Invoke(string methodName, float time) =>
             Engine.invokes.Add((this, methodName, Time.time + time));
+        public void CancelInvoke(string methodName) =>
+            Engine.invokes.RemoveAll(i => i.owner == this && i.method == methodName);
+        public void StopAllCoroutines() => Engine.coroutines.ForEach(c => c.done |= c.owner == this);
 
         /// <summary>Calls a message by name; one that returns IEnumerator starts as a coroutine.</summary>
         internal void Call(string methodName, object value)

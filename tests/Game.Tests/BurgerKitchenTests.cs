@@ -308,6 +308,30 @@ public class BurgerKitchenTests : HostTest
         Assert.Equal(0.8f, Find("5-ketchup").transform.localScale.x, 0.02f);
     }
 
+    [Theory]
+    [InlineData("Piece1.1", 1)] [InlineData("Piece2.2", 2)] [InlineData("piece3", 3)] [InlineData("piece4", 4)]
+    [InlineData("1-chicken", 0)] [InlineData("2-fish", 0)] [InlineData("3-beef", 0)] [InlineData("6-sheep", 0)]
+    [InlineData("Piece1", 1)] [InlineData("Piece2", 2)] [InlineData("piece3.3", 3)] [InlineData("piece4.4", 4)]
+    public void APieceServedWhileItStillFriesStopsDarkeningAndLeavesThePanOn(string name, int shape)
+    {
+        var piece = Find(name);
+        Host.Frame();
+        grid.Burgerbtn.SetActive(true);
+        grid.chickenbtn.SetActive(true);
+        GridPlay.isvalue = shape;
+        Host.Drag(piece, Pan);
+        Host.Run(2.1f);
+        Assert.False(Collider("Tawa1").enabled);
+
+        Host.Drag(piece, Spot);
+        Host.Frame();
+        Assert.True(Served(piece));
+        float shade = Shade(piece);
+        Host.Run(3);
+        Assert.True(Collider("Tawa1").enabled);
+        Assert.Equal(shade, Shade(piece));
+    }
+
     [Fact]
     public void KetchupPoursThenBackoldPositionHidesTheLayerAndUnlocksTheSaladStepOnce()
     {

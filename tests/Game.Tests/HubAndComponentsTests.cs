@@ -285,6 +285,12 @@ public class HubAndComponentsTests : HostTest
         Assert.Equal(new[] { 2, 1, 0 }, own.GetTriangles(1));
         Assert.Same(own, go.GetComponent<MeshCollider>().sharedMesh);
         Assert.Equal(new[] { 0, 1, 2, 2, 0, 1 }, mesh.GetTriangles(0));
+
+        var bare = Make("dome", typeof(MeshFilter));
+        bare.GetComponent<MeshFilter>().sharedMesh = new Mesh { normals = new[] { Vector3.up } };
+        bare.AddComponent<ReverseNormals>();
+        Host.Frame();
+        Assert.Equal(new[] { Vector3.down }, bare.GetComponent<MeshFilter>().mesh.normals);
     }
 
     static GameObject Rig()

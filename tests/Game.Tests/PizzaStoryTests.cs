@@ -94,6 +94,15 @@ public class PizzaStoryTests : HostTest
         AssertLoadsAfter(2f, 20);
         Assert.NotNull(GameObject.Find("bg_sound"));
         Assert.Null(GameObject.Find("bike"));
+
+        // Back at the title: the music kept from the first visit plays on, and the new copy goes.
+        var again = Scene<Scene1N>();
+        Set(again, "loading_canvas");
+        Set(again, "bg_sound|bike_sound", Sound);
+        var copy = again.bg_sound;
+        Host.Frame();
+        Assert.True(copy == null);
+        Assert.True(title.bg_sound.GetComponent<AudioSource>().isPlaying);
     }
 
     static scene10N Dialer()
