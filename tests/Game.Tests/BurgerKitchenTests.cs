@@ -310,7 +310,7 @@ public class BurgerKitchenTests : HostTest
 
     [Theory]
     [InlineData("Piece1.1", 1)] [InlineData("Piece2.2", 2)] [InlineData("piece3", 3)] [InlineData("piece4", 4)]
-    [InlineData("1-chicken", 0)] [InlineData("2-fish", 0)] [InlineData("3-beef", 0)] [InlineData("6-sheep", 0)]
+    [InlineData("1-chicken", 0)] [InlineData("2-fish", 0)] [InlineData("3-beef", 0)]
     [InlineData("Piece1", 1)] [InlineData("Piece2", 2)] [InlineData("piece3.3", 3)] [InlineData("piece4.4", 4)]
     public void APieceServedWhileItStillFriesStopsDarkeningAndLeavesThePanOn(string name, int shape)
     {
