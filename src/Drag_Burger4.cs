@@ -42,7 +42,7 @@ public class Drag_Burger4 : MonoBehaviour
             // Turns the griddle collider back on, which the fry loop had switched off, so the next
             // piece can be fried.
             GameObject.Find("Tawa1").GetComponent<BoxCollider>().enabled = true;
-            GameObject.Find("piece4").transform.localPosition = new UnityEngine.Vector3(-1.937438f, -0.9347278f, 0f);
+            GameObject.Find("piece4").transform.localPosition = new Vector3(-1.937438f, -0.9347278f, 0f);
             Indicator.SetActive(false);
             smoke.SetActive(false);
             Chese_Asset();

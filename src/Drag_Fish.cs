@@ -43,7 +43,7 @@ public class Drag_Fish : MonoBehaviour
             // the fish.
             GameObject.Find("2-meat").GetComponent<BoxCollider>().enabled = false;
             GameObject.Find("Tawa1").GetComponent<BoxCollider>().enabled = true;
-            GameObject.Find("2-fish").transform.localPosition = new UnityEngine.Vector3(-2.612991f, 2.110f, 0f);
+            GameObject.Find("2-fish").transform.localPosition = new Vector3(-2.612991f, 2.110f, 0f);
             indicator.SetActive(false);
             smoke.Stop();
             Chese_Asset();

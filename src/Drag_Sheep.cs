@@ -43,7 +43,7 @@ public class Drag_Sheep : MonoBehaviour
             GameObject.Find("2-meat").GetComponent<BoxCollider>().enabled = false;
             // Turns the griddle collider back on after the fry loop had disabled it.
             GameObject.Find("Tawa1").GetComponent<BoxCollider>().enabled = true;
-            GameObject.Find("6-sheep").transform.localPosition = new UnityEngine.Vector3(-2.612991f, 2.110f, 0f);
+            GameObject.Find("6-sheep").transform.localPosition = new Vector3(-2.612991f, 2.110f, 0f);
             indicator.SetActive(false);
             smoke.Stop();
             Chese_Asset();

@@ -39,7 +39,7 @@ public class Drag_Piece1 : MonoBehaviour
             // 5-second wait before the scene changes.
             Destroy(GameObject.Find("Piece2").GetComponent<Drag_burger1>());
             GameObject.Find("Tawa1").GetComponent<BoxCollider>().enabled = true;
-            GameObject.Find("Piece2").transform.localPosition = new UnityEngine.Vector3(-4.303823f, 2.979227f, 0f);
+            GameObject.Find("Piece2").transform.localPosition = new Vector3(-4.303823f, 2.979227f, 0f);
             Indicator.SetActive(false);
             smoke.Stop();
             // Each "Drag" contact starts the timer again, as StopAllCoroutines above ends the last one.

@@ -39,7 +39,7 @@ public class Drag_Piece2 : MonoBehaviour
             // position.
             Destroy(GameObject.Find("Piece1").GetComponent<Drag_burger1>());
             GameObject.Find("Tawa1").GetComponent<BoxCollider>().enabled = true;
-            GameObject.Find("Piece1").transform.localPosition = new UnityEngine.Vector3(-4.303823f, 2.979227f, 0f);
+            GameObject.Find("Piece1").transform.localPosition = new Vector3(-4.303823f, 2.979227f, 0f);
             indicator.SetActive(false);
             smoke.Stop();
             // Whichever level 3 piece is served first starts the scene change, 5 seconds after the

@@ -40,7 +40,7 @@ public class Drag_Piece3 : MonoBehaviour
             GameObject.Find("Tawa1").GetComponent<BoxCollider>().enabled = true;
             // This is the same serving position as the other level 3 pieces, so served pieces
             // stack on one spot.
-            GameObject.Find("piece3.3").transform.localPosition = new UnityEngine.Vector3(-4.303823f, 2.979227f, 0f);
+            GameObject.Find("piece3.3").transform.localPosition = new Vector3(-4.303823f, 2.979227f, 0f);
             Indicator.SetActive(false);
             smoke.Stop();
             // Each serve starts the timer again, as StopAllCoroutines above ends the last one.

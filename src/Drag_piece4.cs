@@ -40,7 +40,7 @@ public class Drag_Piece4 : MonoBehaviour
             Destroy(GameObject.Find("piece4.4").GetComponent<Drag_burger1>());
             GameObject.Find("Tawa1").GetComponent<BoxCollider>().enabled = true;
             // Uses the shared level 3 serving position.
-            GameObject.Find("piece4.4").transform.localPosition = new UnityEngine.Vector3(-4.303823f, 2.979227f, 0f);
+            GameObject.Find("piece4.4").transform.localPosition = new Vector3(-4.303823f, 2.979227f, 0f);
             Indicator.SetActive(false);
             smoke.Stop();
             // Any served piece in this level schedules the same load, so the first serve decides

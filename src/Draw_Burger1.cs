@@ -44,7 +44,7 @@ public class Draw_Burger1 : MonoBehaviour
             // The griddle collider is turned back on inside Chese_Asset here, not in this block.
             Chese_Asset();
             // The piece moves to its fixed serving spot after its drag component has been removed.
-            GameObject.Find("Piece1.1").transform.localPosition = new UnityEngine.Vector3(-4.423823f, 1.469226f, 0f);
+            GameObject.Find("Piece1.1").transform.localPosition = new Vector3(-4.423823f, 1.469226f, 0f);
             Indicator.SetActive(false);
         }
         if (col.gameObject.tag == "ChangeColor")

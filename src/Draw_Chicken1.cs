@@ -41,7 +41,7 @@ public class Draw_Chicken1 : MonoBehaviour
             // Disables the meat collider so no second meat can be chosen.
             GameObject.Find("2-meat").GetComponent<BoxCollider>().enabled = false;
             GameObject.Find("Tawa1").GetComponent<BoxCollider>().enabled = true;
-            GameObject.Find("1-chicken").transform.localPosition = new UnityEngine.Vector3(-2.612991f, 2.110f, 0f);
+            GameObject.Find("1-chicken").transform.localPosition = new Vector3(-2.612991f, 2.110f, 0f);
             indicator.SetActive(false);
             smoke.Stop();
             Chese_Asset();

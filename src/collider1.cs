@@ -28,7 +28,7 @@ public class collider1 : MonoBehaviour
             {
                 // Removing Drag first stops the player from moving the egg while it is being
                 // placed. Destroy takes effect at the end of the frame.
-                Object.Destroy(GameObject.Find("egg").GetComponent<Drag>());
+                Destroy(GameObject.Find("egg").GetComponent<Drag>());
                 yield return new WaitForSeconds(0.1f);
                 GameObject.Find("egg").GetComponent<Animator>().enabled = false;
                 GameObject.Find("egg").GetComponent<BoxCollider>().enabled = false;
@@ -49,7 +49,7 @@ public class collider1 : MonoBehaviour
             }
             if (col.gameObject.transform.name == "egg1")
             {
-                Object.Destroy(GameObject.Find("egg1").GetComponent<Drag>());
+                Destroy(GameObject.Find("egg1").GetComponent<Drag>());
                 yield return new WaitForSeconds(0.1f);
                 GameObject.Find("egg1").GetComponent<Animator>().enabled = false;
                 GameObject.Find("egg1").GetComponent<BoxCollider>().enabled = false;
@@ -63,7 +63,7 @@ public class collider1 : MonoBehaviour
             }
             if (col.gameObject.transform.name == "egg2")
             {
-                Object.Destroy(GameObject.Find("egg2").GetComponent<Drag>());
+                Destroy(GameObject.Find("egg2").GetComponent<Drag>());
                 yield return new WaitForSeconds(0.1f);
                 GameObject.Find("egg2").GetComponent<Animator>().enabled = false;
                 GameObject.Find("egg2").GetComponent<BoxCollider>().enabled = false;
@@ -77,7 +77,7 @@ public class collider1 : MonoBehaviour
             }
             if (col.gameObject.transform.name == "egg3")
             {
-                Object.Destroy(GameObject.Find("egg3").GetComponent<Drag>());
+                Destroy(GameObject.Find("egg3").GetComponent<Drag>());
                 yield return new WaitForSeconds(0.1f);
                 GameObject.Find("egg3").GetComponent<Animator>().enabled = false;
                 GameObject.Find("egg3").GetComponent<BoxCollider>().enabled = false;

@@ -16,7 +16,7 @@ public class collider4 : MonoBehaviour
     /// Unity runs OnTriggerEnter as a coroutine when it returns IEnumerator, so the waits stretch
     /// each placement across several frames.
     /// </summary>
-    private System.Collections.IEnumerator OnTriggerEnter(Collider col)
+    private IEnumerator OnTriggerEnter(Collider col)
     {
         // Only the object named "collider" reacts to triggers.
         if (this.gameObject.transform.name == "collider")

@@ -177,7 +177,7 @@ public class scene1 : MonoBehaviour {
 	}
 	void comp4() 
 		{
-		iTween.MoveTo (GameObject.Find ("henn"), iTween.Hash ("x", 17f, "easetype", iTween.EaseType.linear, "speed", 2f, "islocal", true, "OnComplete", "comp5", "OnCompleteTarget", base.gameObject)); 
+		iTween.MoveTo (GameObject.Find ("henn"), iTween.Hash ("x", 17f, "easetype", iTween.EaseType.linear, "speed", 2f, "islocal", true, "OnComplete", "comp5", "OnCompleteTarget", gameObject)); 
 		}
 	void comp5() 
 		{

@@ -30,50 +30,12 @@ public class scene7 : MonoBehaviour
 		// while it is still moving.
 		GameObject.Find("oilb").GetComponent<Animator>().enabled = false;
 		GameObject.Find("oilb").GetComponent<tk2dButton>().enabled = false;
-		iTween.MoveTo(GameObject.Find("cap"), iTween.Hash(new object[]
-		{
-			"x",
-			-3f,
-			"y",
-			-6f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			3f,
-			"islocal",
-			true
-		}));
-		iTween.MoveTo(GameObject.Find("oilb"), iTween.Hash(new object[]
-		{
-			"x",
-			0.52f,
-			"y",
-			1.78f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			3f,
-			"islocal",
-			true
-		}));
+		iTween.MoveTo(GameObject.Find("cap"), iTween.Hash("x", -3f, "y", -6f, "easetype", iTween.EaseType.linear, "speed", 3f, "islocal", true));
+		iTween.MoveTo(GameObject.Find("oilb"), iTween.Hash("x", 0.52f, "y", 1.78f, "easetype", iTween.EaseType.linear, "speed", 3f, "islocal", true));
 		// Rotating to 118.6 degrees at 30 degrees per second takes about 4 s. comp1 is named as a
 		// string on this object, so it runs only when this rotation ends, after the bottle has
 		// tilted.
-		iTween.RotateTo(GameObject.Find("oilb"), iTween.Hash(new object[]
-		{
-			"z",
-			118.6f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			30f,
-			"islocal",
-			true,
-			"OnComplete",
-			"comp1",
-			"OnCompleteTarget",
-			base.gameObject
-		}));
+		iTween.RotateTo(GameObject.Find("oilb"), iTween.Hash("z", 118.6f, "easetype", iTween.EaseType.linear, "speed", 30f, "islocal", true, "OnComplete", "comp1", "OnCompleteTarget", gameObject));
 	}
 
 	/// <summary>
@@ -85,19 +47,7 @@ public class scene7 : MonoBehaviour
 		yield return new WaitForSeconds(0.5f);
 		GameObject.Find("oill").GetComponent<Animator>().enabled = true;
 		GameObject.Find("fill").GetComponent<AudioSource>().Play();
-		iTween.ScaleTo(GameObject.Find("oilp"), iTween.Hash(new object[]
-		{
-			"x",
-			1.14f,
-			"y",
-			1.14f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			0.5f,
-			"islocal",
-			true
-		}));
+		iTween.ScaleTo(GameObject.Find("oilp"), iTween.Hash("x", 1.14f, "y", 1.14f, "easetype", iTween.EaseType.linear, "speed", 0.5f, "islocal", true));
 		yield return new WaitForSeconds(0.2f);
 		GameObject.Find("comp").GetComponent<AudioSource>().Play();
 		GameObject.Find("com").GetComponent<ParticleSystem>().Play();
@@ -109,35 +59,14 @@ public class scene7 : MonoBehaviour
 		GameObject.Find("oill").GetComponent<SpriteRenderer>().enabled = false;
 		// Tipping back 118.6 degrees at 70 degrees per second takes about 1.7 s, while the move to
 		// x 6 runs at the same time.
-		iTween.RotateTo(GameObject.Find("oilb"), iTween.Hash(new object[]
-		{
-			"z",
-			0f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			70f,
-			"islocal",
-			true
-		}));
-		iTween.MoveTo(GameObject.Find("oilb"), iTween.Hash(new object[]
-		{
-			"x",
-			6f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			3f,
-			"islocal",
-			true
-		}));
+		iTween.RotateTo(GameObject.Find("oilb"), iTween.Hash("z", 0f, "easetype", iTween.EaseType.linear, "speed", 70f, "islocal", true));
+		iTween.MoveTo(GameObject.Find("oilb"), iTween.Hash("x", 6f, "easetype", iTween.EaseType.linear, "speed", 3f, "islocal", true));
 		yield return new WaitForSeconds(0.2f);
 		GameObject.Find("comp").GetComponent<AudioSource>().Play();
 		GameObject.Find("com").GetComponent<ParticleSystem>().Play();
 		yield return new WaitForSeconds(2f);
 		GameObject.Find("son").GetComponent<Animator>().enabled = true;
 		GameObject.Find("son").GetComponent<tk2dButton>().enabled = true;
-		yield break;
 	}
 
 	/// <summary>
@@ -164,7 +93,6 @@ public class scene7 : MonoBehaviour
 		yield return new WaitForSeconds(1f);
 		GameObject.Find("bon").GetComponent<Animator>().enabled = true;
 		GameObject.Find("bon").GetComponent<tk2dButton>().enabled = true;
-		yield break;
 	}
 
 	private IEnumerator bon1()
@@ -178,35 +106,14 @@ public class scene7 : MonoBehaviour
 		GameObject.Find("boff").GetComponent<SpriteRenderer>().enabled = true;
 		// No "islocal" is set, so x -10.6 is a world position. With LoopType.loop the belt jumps
 		// back to its start every 0.3 s, which makes it look like it scrolls without end.
-		iTween.MoveTo(GameObject.Find("line"), iTween.Hash(new object[]
-		{
-			"x",
-			-10.6f,
-			"looptype",
-			iTween.LoopType.loop,
-			"easetype",
-			iTween.EaseType.linear,
-			"time",
-			0.3f
-		}));
-		iTween.MoveTo(GameObject.Find("nn"), iTween.Hash(new object[]
-		{
-			"x",
-			3f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			2f,
-			"islocal",
-			true
-		}));
+		iTween.MoveTo(GameObject.Find("line"), iTween.Hash("x", -10.6f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "time", 0.3f));
+		iTween.MoveTo(GameObject.Find("nn"), iTween.Hash("x", 3f, "easetype", iTween.EaseType.linear, "speed", 2f, "islocal", true));
 		yield return new WaitForSeconds(0.2f);
 		GameObject.Find("comp").GetComponent<AudioSource>().Play();
 		GameObject.Find("com").GetComponent<ParticleSystem>().Play();
 		yield return new WaitForSeconds(2f);
 		GameObject.Find("boff").GetComponent<Animator>().enabled = true;
 		GameObject.Find("boff").GetComponent<tk2dButton>().enabled = true;
-		yield break;
 	}
 
 	/// <summary>
@@ -230,7 +137,6 @@ public class scene7 : MonoBehaviour
 		GameObject.Find("n2").GetComponent<Animator>().enabled = true;
 		GameObject.Find("n2").GetComponent<BoxCollider>().enabled = true;
 		GameObject.Find("collider").GetComponent<BoxCollider>().enabled = true;
-		yield break;
 	}
 
 	/// <summary>
@@ -249,24 +155,13 @@ public class scene7 : MonoBehaviour
 		// Resume only continues the loop set up in bon1. If that tween was never created, nothing
 		// moves.
 		iTween.Resume(GameObject.Find("line"));
-		iTween.MoveTo(GameObject.Find("nn1"), iTween.Hash(new object[]
-		{
-			"x",
-			6.06f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			2f,
-			"islocal",
-			true
-		}));
+		iTween.MoveTo(GameObject.Find("nn1"), iTween.Hash("x", 6.06f, "easetype", iTween.EaseType.linear, "speed", 2f, "islocal", true));
 		yield return new WaitForSeconds(0.2f);
 		GameObject.Find("comp").GetComponent<AudioSource>().Play();
 		GameObject.Find("com").GetComponent<ParticleSystem>().Play();
 		yield return new WaitForSeconds(2f);
 		GameObject.Find("boff1").GetComponent<Animator>().enabled = true;
 		GameObject.Find("boff1").GetComponent<tk2dButton>().enabled = true;
-		yield break;
 	}
 
 	private IEnumerator boff11()
@@ -284,7 +179,6 @@ public class scene7 : MonoBehaviour
 		// Arms "n4" by collider only, like boff1 does for "n2".
 		GameObject.Find("n4").GetComponent<Animator>().enabled = true;
 		GameObject.Find("n4").GetComponent<BoxCollider>().enabled = true;
-		yield break;
 	}
 
 	/// <summary>
@@ -311,7 +205,6 @@ public class scene7 : MonoBehaviour
 		yield return new WaitForSeconds(0.5f);
 		GameObject.Find("mon").GetComponent<Animator>().enabled = true;
 		GameObject.Find("mon").GetComponent<tk2dButton>().enabled = true;
-		yield break;
 	}
 
 	private IEnumerator mon1()
@@ -324,17 +217,7 @@ public class scene7 : MonoBehaviour
 		GameObject.Find("mon").GetComponent<SpriteRenderer>().enabled = false;
 		// At speed 2, box1 reaches x 2.74. The 2 s wait that follows must cover this travel before
 		// the sprite swap.
-		iTween.MoveTo(GameObject.Find("box1"), iTween.Hash(new object[]
-		{
-			"x",
-			2.74f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			2f,
-			"islocal",
-			true
-		}));
+		iTween.MoveTo(GameObject.Find("box1"), iTween.Hash("x", 2.74f, "easetype", iTween.EaseType.linear, "speed", 2f, "islocal", true));
 		yield return new WaitForSeconds(2f);
 		GameObject.Find("moving").GetComponent<AudioSource>().Stop();
 		// box1 is hidden and box2 shown in its place. Later steps move box2, not box1.
@@ -342,24 +225,13 @@ public class scene7 : MonoBehaviour
 		GameObject.Find("box2").GetComponent<SpriteRenderer>().enabled = true;
 		GameObject.Find("front").GetComponent<SpriteRenderer>().enabled = true;
 		yield return new WaitForSeconds(2f);
-		iTween.MoveTo(GameObject.Find("pic"), iTween.Hash(new object[]
-		{
-			"x",
-			2.74f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			2f,
-			"islocal",
-			true
-		}));
+		iTween.MoveTo(GameObject.Find("pic"), iTween.Hash("x", 2.74f, "easetype", iTween.EaseType.linear, "speed", 2f, "islocal", true));
 		yield return new WaitForSeconds(0.2f);
 		GameObject.Find("comp").GetComponent<AudioSource>().Play();
 		GameObject.Find("com").GetComponent<ParticleSystem>().Play();
 		yield return new WaitForSeconds(1f);
 		GameObject.Find("pic").GetComponent<Animator>().enabled = true;
 		GameObject.Find("pic").GetComponent<tk2dButton>().enabled = true;
-		yield break;
 	}
 
 	/// <summary>
@@ -372,19 +244,7 @@ public class scene7 : MonoBehaviour
 		GameObject.Find("hit").GetComponent<ParticleSystem>().Play();
 		GameObject.Find("pic").GetComponent<Animator>().enabled = false;
 		GameObject.Find("pic").GetComponent<tk2dButton>().enabled = false;
-		iTween.MoveTo(GameObject.Find("pic"), iTween.Hash(new object[]
-		{
-			"x",
-			0.87f,
-			"y",
-			0.12f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			2f,
-			"islocal",
-			true
-		}));
+		iTween.MoveTo(GameObject.Find("pic"), iTween.Hash("x", 0.87f, "y", 0.12f, "easetype", iTween.EaseType.linear, "speed", 2f, "islocal", true));
 		yield return new WaitForSeconds(2f);
 		GameObject.Find("cutsound").GetComponent<AudioSource>().Play();
 		// Parenting the slices to "pic" makes them ride along with the cutter's next move without
@@ -393,47 +253,11 @@ public class scene7 : MonoBehaviour
 		GameObject.Find("s1").transform.parent = GameObject.Find("pic").transform;
 		yield return new WaitForSeconds(0.5f);
 		// The move from x 0.87 to 4.13 at speed 2 takes about 1.6 s, so the 2 s wait covers it.
-		iTween.MoveTo(GameObject.Find("pic"), iTween.Hash(new object[]
-		{
-			"x",
-			4.13f,
-			"y",
-			0.19f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			2f,
-			"islocal",
-			true
-		}));
+		iTween.MoveTo(GameObject.Find("pic"), iTween.Hash("x", 4.13f, "y", 0.19f, "easetype", iTween.EaseType.linear, "speed", 2f, "islocal", true));
 		yield return new WaitForSeconds(2f);
 		GameObject.Find("cutsound").GetComponent<AudioSource>().Play();
-		iTween.MoveTo(GameObject.Find("s4"), iTween.Hash(new object[]
-		{
-			"x",
-			3.25f,
-			"y",
-			-2.09f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			2f,
-			"islocal",
-			true
-		}));
-		iTween.MoveTo(GameObject.Find("s1"), iTween.Hash(new object[]
-		{
-			"x",
-			3.25f,
-			"y",
-			-2.09f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			2f,
-			"islocal",
-			true
-		}));
+		iTween.MoveTo(GameObject.Find("s4"), iTween.Hash("x", 3.25f, "y", -2.09f, "easetype", iTween.EaseType.linear, "speed", 2f, "islocal", true));
+		iTween.MoveTo(GameObject.Find("s1"), iTween.Hash("x", 3.25f, "y", -2.09f, "easetype", iTween.EaseType.linear, "speed", 2f, "islocal", true));
 		// The slices are reparented to "main" so they stop following "pic" when it moves back for
 		// the second pair.
 		GameObject.Find("s4").transform.parent = GameObject.Find("main").transform;
@@ -442,65 +266,17 @@ public class scene7 : MonoBehaviour
 		GameObject.Find("comp").GetComponent<AudioSource>().Play();
 		GameObject.Find("com").GetComponent<ParticleSystem>().Play();
 		yield return new WaitForSeconds(1f);
-		iTween.MoveTo(GameObject.Find("pic"), iTween.Hash(new object[]
-		{
-			"x",
-			0.51f,
-			"y",
-			0.14f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			2f,
-			"islocal",
-			true
-		}));
+		iTween.MoveTo(GameObject.Find("pic"), iTween.Hash("x", 0.51f, "y", 0.14f, "easetype", iTween.EaseType.linear, "speed", 2f, "islocal", true));
 		yield return new WaitForSeconds(2f);
 		GameObject.Find("cutsound").GetComponent<AudioSource>().Play();
 		GameObject.Find("s3").transform.parent = GameObject.Find("pic").transform;
 		GameObject.Find("s2").transform.parent = GameObject.Find("pic").transform;
 		yield return new WaitForSeconds(0.5f);
-		iTween.MoveTo(GameObject.Find("pic"), iTween.Hash(new object[]
-		{
-			"x",
-			4.13f,
-			"y",
-			0.19f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			2f,
-			"islocal",
-			true
-		}));
+		iTween.MoveTo(GameObject.Find("pic"), iTween.Hash("x", 4.13f, "y", 0.19f, "easetype", iTween.EaseType.linear, "speed", 2f, "islocal", true));
 		yield return new WaitForSeconds(2f);
 		GameObject.Find("cutsound").GetComponent<AudioSource>().Play();
-		iTween.MoveTo(GameObject.Find("s3"), iTween.Hash(new object[]
-		{
-			"x",
-			3.25f,
-			"y",
-			-2.09f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			2f,
-			"islocal",
-			true
-		}));
-		iTween.MoveTo(GameObject.Find("s2"), iTween.Hash(new object[]
-		{
-			"x",
-			3.25f,
-			"y",
-			-2.09f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			2f,
-			"islocal",
-			true
-		}));
+		iTween.MoveTo(GameObject.Find("s3"), iTween.Hash("x", 3.25f, "y", -2.09f, "easetype", iTween.EaseType.linear, "speed", 2f, "islocal", true));
+		iTween.MoveTo(GameObject.Find("s2"), iTween.Hash("x", 3.25f, "y", -2.09f, "easetype", iTween.EaseType.linear, "speed", 2f, "islocal", true));
 		GameObject.Find("s3").transform.parent = GameObject.Find("main").transform;
 		GameObject.Find("s2").transform.parent = GameObject.Find("main").transform;
 		yield return new WaitForSeconds(0.2f);
@@ -508,21 +284,10 @@ public class scene7 : MonoBehaviour
 		GameObject.Find("com").GetComponent<ParticleSystem>().Play();
 		yield return new WaitForSeconds(0.5f);
 		// "pic" leaves to x 7.9 so it is out of the way before the output belt runs.
-		iTween.MoveTo(GameObject.Find("pic"), iTween.Hash(new object[]
-		{
-			"x",
-			7.9f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			3f,
-			"islocal",
-			true
-		}));
+		iTween.MoveTo(GameObject.Find("pic"), iTween.Hash("x", 7.9f, "easetype", iTween.EaseType.linear, "speed", 3f, "islocal", true));
 		yield return new WaitForSeconds(0.5f);
 		GameObject.Find("bongo").GetComponent<Animator>().enabled = true;
 		GameObject.Find("bongo").GetComponent<tk2dButton>().enabled = true;
-		yield break;
 	}
 
 	private IEnumerator bongo1()
@@ -535,81 +300,20 @@ public class scene7 : MonoBehaviour
 		GameObject.Find("bongo").GetComponent<SpriteRenderer>().enabled = false;
 		GameObject.Find("boffgo").GetComponent<SpriteRenderer>().enabled = true;
 		// Same world-space looping scroll as "line", on the second belt. It is paused in boffgo1.
-		iTween.MoveTo(GameObject.Find("line1"), iTween.Hash(new object[]
-		{
-			"x",
-			11.56f,
-			"looptype",
-			iTween.LoopType.loop,
-			"easetype",
-			iTween.EaseType.linear,
-			"time",
-			0.3f
-		}));
+		iTween.MoveTo(GameObject.Find("line1"), iTween.Hash("x", 11.56f, "looptype", iTween.LoopType.loop, "easetype", iTween.EaseType.linear, "time", 0.3f));
 		// The box and all four slices go to the same local x 6.2 at the same speed, so they move
 		// off as one group.
-		iTween.MoveTo(GameObject.Find("box2"), iTween.Hash(new object[]
-		{
-			"x",
-			6.2f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			2f,
-			"islocal",
-			true
-		}));
-		iTween.MoveTo(GameObject.Find("s4"), iTween.Hash(new object[]
-		{
-			"x",
-			6.2f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			2f,
-			"islocal",
-			true
-		}));
-		iTween.MoveTo(GameObject.Find("s3"), iTween.Hash(new object[]
-		{
-			"x",
-			6.2f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			2f,
-			"islocal",
-			true
-		}));
-		iTween.MoveTo(GameObject.Find("s2"), iTween.Hash(new object[]
-		{
-			"x",
-			6.2f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			2f,
-			"islocal",
-			true
-		}));
-		iTween.MoveTo(GameObject.Find("s1"), iTween.Hash(new object[]
-		{
-			"x",
-			6.2f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			2f,
-			"islocal",
-			true
-		}));
+		iTween.MoveTo(GameObject.Find("box2"), iTween.Hash("x", 6.2f, "easetype", iTween.EaseType.linear, "speed", 2f, "islocal", true));
+		iTween.MoveTo(GameObject.Find("s4"), iTween.Hash("x", 6.2f, "easetype", iTween.EaseType.linear, "speed", 2f, "islocal", true));
+		iTween.MoveTo(GameObject.Find("s3"), iTween.Hash("x", 6.2f, "easetype", iTween.EaseType.linear, "speed", 2f, "islocal", true));
+		iTween.MoveTo(GameObject.Find("s2"), iTween.Hash("x", 6.2f, "easetype", iTween.EaseType.linear, "speed", 2f, "islocal", true));
+		iTween.MoveTo(GameObject.Find("s1"), iTween.Hash("x", 6.2f, "easetype", iTween.EaseType.linear, "speed", 2f, "islocal", true));
 		yield return new WaitForSeconds(0.2f);
 		GameObject.Find("comp").GetComponent<AudioSource>().Play();
 		GameObject.Find("com").GetComponent<ParticleSystem>().Play();
 		yield return new WaitForSeconds(2f);
 		GameObject.Find("boffgo").GetComponent<Animator>().enabled = true;
 		GameObject.Find("boffgo").GetComponent<tk2dButton>().enabled = true;
-		yield break;
 	}
 
 	private IEnumerator boffgo1()
@@ -625,18 +329,7 @@ public class scene7 : MonoBehaviour
 		GameObject.Find("com").GetComponent<ParticleSystem>().Play();
 		yield return new WaitForSeconds(1f);
 		// Sliding "next" into view is the last step. It becomes the route to next1.
-		iTween.MoveTo(GameObject.Find("next"), iTween.Hash(new object[]
-		{
-			"y",
-			-2.6f,
-			"easetype",
-			iTween.EaseType.linear,
-			"speed",
-			3.5f,
-			"islocal",
-			true
-		}));
-		yield break;
+		iTween.MoveTo(GameObject.Find("next"), iTween.Hash("y", -2.6f, "easetype", iTween.EaseType.linear, "speed", 3.5f, "islocal", true));
 	}
 
 	private void next1()

@@ -32,9 +32,7 @@ namespace UnityStandardAssets.CrossPlatformInput
 
         private void CheckEnableControlRig()
         {
-            {
-                EnableControlRig(true);
-            }
+            EnableControlRig(true);
         }
 
 
