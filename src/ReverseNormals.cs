@@ -3,7 +3,7 @@ using UnityEngine;
 [RequireComponent(typeof(MeshFilter))]
 public class ReverseNormals : MonoBehaviour {
 	void Start () {
-		var filter = GetComponent(typeof(MeshFilter)) as MeshFilter;
+		var filter = GetComponent<MeshFilter>();
 		if (filter != null) {
 			// Reading filter.mesh gives this object its own mesh copy, so the shared asset stays
 			// unchanged.

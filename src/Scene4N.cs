@@ -67,8 +67,7 @@ public class Scene4N : MonoBehaviour
             // Reset right after the load call so the value does not carry over to the next scene
             // that checks "load".
             PlayerPrefs.SetInt("load", 0);
-            int a = PlayerPrefs.GetInt("load");
-            print("palyer pref: " + a);
+            print("palyer pref: " + PlayerPrefs.GetInt("load"));
         }
     }
 }

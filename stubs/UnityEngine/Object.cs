@@ -97,7 +97,6 @@ namespace UnityEngine
         public override string name { get => owner.name; set => owner.name = value; }
         public string tag { get => owner.tag; set => owner.tag = value; }
         public T GetComponent<T>() where T : class => owner.GetComponent<T>();
-        public Component GetComponent(Type type) => owner.GetComponent(type);
         public void SendMessage(string methodName, object value = null) => owner.SendMessage(methodName, value);
     }
 
