@@ -6,7 +6,7 @@ public class Scene9N : MonoBehaviour {
     public float time_remaining;
     float offset;
     private float position;
-    private bool time_up;
+    private bool load_pending;
  
     void Start () {
         ElneRexAds.Show_Mediation_Banner(ElneRexAds.BannerPosition.TopSmart);
@@ -14,7 +14,7 @@ public class Scene9N : MonoBehaviour {
         loading_canvas.SetActive(false);
         // The camera keeps its starting x distance from the player. y stays at 0 and z at -10.
         offset = transform.position.x - player.transform.position.x;
-        time_up = true;
+        load_pending = true;
     }
 
     void LateUpdate() {
@@ -22,9 +22,9 @@ public class Scene9N : MonoBehaviour {
         time_remaining -= Time.deltaTime;
         position = player.transform.position.x + offset;
         transform.position = new Vector3(position, 0, -10);
-        // time_up lets the load be requested only once while this scene keeps updating.
-        if (time_remaining < 0f && time_up) {
-            time_up = false;
+        // load_pending lets the load be requested only once while this scene keeps updating.
+        if (time_remaining < 0f && load_pending) {
+            load_pending = false;
             LoadingScene.SceneNumber = 21;
             SceneManager.LoadScene("LoadingScene");
         }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Trigger script for a drop target: when one of the bchick pieces enters, it is locked in place,
-/// the next piece starts pulsing, and the seventh placement starts the reveal in ghalat_kam.
+/// the next piece starts pulsing, and the seventh placement starts the reveal in reveal_pieces.
 /// </summary>
 public class collider3 : MonoBehaviour
 {
@@ -60,7 +60,7 @@ public class collider3 : MonoBehaviour
                 // landing on it.
                 if(GameManager.Instance.counter==7)
                 {
-                    StartCoroutine(ghalat_kam());
+                    StartCoroutine(reveal_pieces());
                 }
             }
             else if (col.gameObject.transform.name == "bchick1")
@@ -82,7 +82,7 @@ public class collider3 : MonoBehaviour
                 Debug.Log(GameManager.Instance.counter);
                 if(GameManager.Instance.counter==7)
                 {
-                    StartCoroutine(ghalat_kam());
+                    StartCoroutine(reveal_pieces());
                 }
             }
             else if (col.gameObject.transform.name == "bchick2")
@@ -104,7 +104,7 @@ public class collider3 : MonoBehaviour
                 Debug.Log(GameManager.Instance.counter);
                 if(GameManager.Instance.counter==7)
                 {
-                    StartCoroutine(ghalat_kam());
+                    StartCoroutine(reveal_pieces());
                 }
             }
             else if (col.gameObject.transform.name == "bchick3")
@@ -126,7 +126,7 @@ public class collider3 : MonoBehaviour
                 Debug.Log(GameManager.Instance.counter);
                 if(GameManager.Instance.counter==7)
                 {
-                    StartCoroutine(ghalat_kam());
+                    StartCoroutine(reveal_pieces());
                 }
             }
             else if (col.gameObject.transform.name == "bchick4")
@@ -149,7 +149,7 @@ public class collider3 : MonoBehaviour
                 Debug.Log(GameManager.Instance.counter);
                 if(GameManager.Instance.counter==7)
                 {
-                    StartCoroutine(ghalat_kam());
+                    StartCoroutine(reveal_pieces());
                 }
             }
             else if (col.gameObject.transform.name == "bchick5")
@@ -171,7 +171,7 @@ public class collider3 : MonoBehaviour
                 Debug.Log(GameManager.Instance.counter);
                 if(GameManager.Instance.counter==7)
                 {
-                    StartCoroutine(ghalat_kam());
+                    StartCoroutine(reveal_pieces());
                 }
             }
             else if (col.gameObject.transform.name == "bchick6")
@@ -193,7 +193,7 @@ public class collider3 : MonoBehaviour
                 Debug.Log(GameManager.Instance.counter);
                 if(GameManager.Instance.counter==7)
                 {
-                    StartCoroutine(ghalat_kam());
+                    StartCoroutine(reveal_pieces());
                 }
             }
             else if (col.gameObject.transform.name == "bchick7")
@@ -212,7 +212,7 @@ public class collider3 : MonoBehaviour
                 Debug.Log(GameManager.Instance.counter);
                 if(GameManager.Instance.counter==7)
                 {
-                    StartCoroutine(ghalat_kam());
+                    StartCoroutine(reveal_pieces());
                 }
             }
 
@@ -236,7 +236,7 @@ public class collider3 : MonoBehaviour
 	/// sprites in three stages spaced 2 s, 2 s and 1 s apart, and finally turns on the continue
 	/// button.
 	/// </summary>
-	private System.Collections.IEnumerator ghalat_kam()
+	private System.Collections.IEnumerator reveal_pieces()
     {
         yield return new WaitForSeconds(.2f);
         GameObject.Find("big").GetComponent<AudioSource>().Play();

@@ -39,8 +39,8 @@ namespace ralsanix
 		/// <summary>
 		/// tween MoveTo X and Y of game object 
 		/// </summary>
-		public static void move(GameObject str,float val_1,float val_2, float t){
-			iTween.MoveTo (str.gameObject, iTween.Hash ("x",val_1,"y", val_2, "easetype", iTween.EaseType.linear, "time", t,"islocal",true));
+		public static void move(GameObject obj,float val_1,float val_2, float t){
+			iTween.MoveTo (obj.gameObject, iTween.Hash ("x",val_1,"y", val_2, "easetype", iTween.EaseType.linear, "time", t,"islocal",true));
 		}
 
 
@@ -54,8 +54,8 @@ namespace ralsanix
 		}		/// <summary>
 		/// tween MoveTo X axis only of game object 
 		/// </summary>
-		public static void move_x(GameObject str,float val, float t){
-			iTween.MoveTo (str.gameObject, iTween.Hash ("x",val, "easetype", iTween.EaseType.linear, "time", t,"islocal",true));
+		public static void move_x(GameObject obj,float val, float t){
+			iTween.MoveTo (obj.gameObject, iTween.Hash ("x",val, "easetype", iTween.EaseType.linear, "time", t,"islocal",true));
 		}
 
 
@@ -69,8 +69,8 @@ namespace ralsanix
 		}		/// <summary>
 		/// tween MoveTo Y axis only of game object 
 		/// </summary>
-		public static void move_y(GameObject str,float val, float t){
-			iTween.MoveTo (str.gameObject, iTween.Hash ("y",val, "easetype", iTween.EaseType.linear, "time", t));
+		public static void move_y(GameObject obj,float val, float t){
+			iTween.MoveTo (obj.gameObject, iTween.Hash ("y",val, "easetype", iTween.EaseType.linear, "time", t));
 		}
 
 
@@ -85,8 +85,8 @@ namespace ralsanix
 		/// <summary>
 		/// tween rotation of game object 
 		/// </summary>
-		public static void rotate(GameObject str,float val, float t){
-			iTween.RotateTo (str.gameObject, iTween.Hash ("z",val, "easetype", iTween.EaseType.linear, "time", t));
+		public static void rotate(GameObject obj,float val, float t){
+			iTween.RotateTo (obj.gameObject, iTween.Hash ("z",val, "easetype", iTween.EaseType.linear, "time", t));
 		}
 
 
@@ -101,8 +101,8 @@ namespace ralsanix
 		/// <summary>
 		/// tween rotation of game object loop by 700 speed
 		/// </summary>
-		public static void rotate_by(GameObject str,float val){
-			iTween.RotateBy (str.gameObject, iTween.Hash ("z",val, "easetype", iTween.EaseType.linear, "speed",700f, "looptype", iTween.LoopType.loop));
+		public static void rotate_by(GameObject obj,float val){
+			iTween.RotateBy (obj.gameObject, iTween.Hash ("z",val, "easetype", iTween.EaseType.linear, "speed",700f, "looptype", iTween.LoopType.loop));
 		}
 
 
@@ -116,8 +116,8 @@ namespace ralsanix
 		/// <summary>
 		/// tween rotation of game object loop by speed 
 		/// </summary>
-		public static void rotate_by_speed(GameObject str,float val,float sp){
-			iTween.RotateBy (str.gameObject, iTween.Hash ("z",val, "easetype", iTween.EaseType.linear, "speed", sp, "looptype", iTween.LoopType.loop));
+		public static void rotate_by_speed(GameObject obj,float val,float sp){
+			iTween.RotateBy (obj.gameObject, iTween.Hash ("z",val, "easetype", iTween.EaseType.linear, "speed", sp, "looptype", iTween.LoopType.loop));
 		}
 
 
@@ -132,8 +132,8 @@ namespace ralsanix
 		/// <summary>
 		/// tween scale of game object 
 		/// </summary>
-		public static void scale(GameObject str,float val_1,float val_2, float t){
-			iTween.ScaleTo (str.gameObject, iTween.Hash ("x",val_1,"y", val_2, "easetype", iTween.EaseType.linear, "time", t));
+		public static void scale(GameObject obj,float val_1,float val_2, float t){
+			iTween.ScaleTo (obj.gameObject, iTween.Hash ("x",val_1,"y", val_2, "easetype", iTween.EaseType.linear, "time", t));
 		}
 
 
@@ -146,8 +146,8 @@ namespace ralsanix
 		/// <summary>
 		/// tween scale of game object X axis only 
 		/// </summary>
-		public static void scale_x(GameObject str,float val, float t){
-			iTween.ScaleTo (str.gameObject, iTween.Hash ("x",val, "easetype", iTween.EaseType.linear, "time", t));
+		public static void scale_x(GameObject obj,float val, float t){
+			iTween.ScaleTo (obj.gameObject, iTween.Hash ("x",val, "easetype", iTween.EaseType.linear, "time", t));
 		}
 
 
@@ -160,8 +160,8 @@ namespace ralsanix
 		/// <summary>
 		/// tween scale of game object Y axis only 
 		/// </summary>
-		public static void scale_y(GameObject str,float val, float t){
-			iTween.ScaleTo (str.gameObject, iTween.Hash ("y",val, "easetype", iTween.EaseType.linear, "time", t));
+		public static void scale_y(GameObject obj,float val, float t){
+			iTween.ScaleTo (obj.gameObject, iTween.Hash ("y",val, "easetype", iTween.EaseType.linear, "time", t));
 		}
 
 
@@ -176,8 +176,8 @@ namespace ralsanix
 		/// <summary>
 		/// tween shake of game object X and Y axis 
 		/// </summary>
-		public static void shake(GameObject str,float val_1,float val_2, float t){
-			iTween.ShakeScale (str.gameObject, iTween.Hash ("x",val_1,"y", val_2, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
+		public static void shake(GameObject obj,float val_1,float val_2, float t){
+			iTween.ShakeScale (obj.gameObject, iTween.Hash ("x",val_1,"y", val_2, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
 		}
 
 
@@ -191,8 +191,8 @@ namespace ralsanix
 		/// <summary>
 		/// tween shake of game object X axis only 
 		/// </summary>
-		public static void shake_x(GameObject str,float val, float t){
-			iTween.ShakeScale (str.gameObject, iTween.Hash ("x",val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
+		public static void shake_x(GameObject obj,float val, float t){
+			iTween.ShakeScale (obj.gameObject, iTween.Hash ("x",val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
 		}
 
 
@@ -206,8 +206,8 @@ namespace ralsanix
 		/// <summary>
 		/// tween shake of game object Y axis only 
 		/// </summary>
-		public static void shake_y(GameObject str,float val, float t){
-				iTween.ShakeScale (str.gameObject, iTween.Hash ("y",val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
+		public static void shake_y(GameObject obj,float val, float t){
+				iTween.ShakeScale (obj.gameObject, iTween.Hash ("y",val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
 		}
 
 		/// <summary>
@@ -219,8 +219,8 @@ namespace ralsanix
 		/// <summary>
 		/// tween shake of game object Z axis only 
 		/// </summary>
-		public static void shake_z(GameObject str,float val, float t){
-			iTween.ShakeScale (str.gameObject, iTween.Hash ("z",val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
+		public static void shake_z(GameObject obj,float val, float t){
+			iTween.ShakeScale (obj.gameObject, iTween.Hash ("z",val, "easetype", iTween.EaseType.linear, "time", t, "looptype", iTween.LoopType.loop));
 		}
 
 
@@ -236,8 +236,8 @@ namespace ralsanix
 		/// <summary>
 		/// collider enable 
 		/// </summary>
-		public static void col_on(GameObject str){
-			str.gameObject.GetComponent<BoxCollider> ().enabled = true;
+		public static void col_on(GameObject obj){
+			obj.gameObject.GetComponent<BoxCollider> ().enabled = true;
 		}
 
 		/// <summary>
@@ -249,8 +249,8 @@ namespace ralsanix
 		/// <summary>
 		///  collider disable 
 		/// </summary>
-		public static void col_off(GameObject str){
-			str.gameObject.GetComponent<BoxCollider> ().enabled = false;
+		public static void col_off(GameObject obj){
+			obj.gameObject.GetComponent<BoxCollider> ().enabled = false;
 		}
 
 
@@ -265,8 +265,8 @@ namespace ralsanix
 		/// <summary>
 		///  button disable 
 		/// </summary>
-		public static void but_off(GameObject str){
-			str.gameObject.GetComponent<tk2dButton> ().enabled = false;
+		public static void but_off(GameObject obj){
+			obj.gameObject.GetComponent<tk2dButton> ().enabled = false;
 		}
 		/// <summary>
 		///  button enable by name
@@ -277,8 +277,8 @@ namespace ralsanix
 		/// <summary>
 		/// button enable 
 		/// </summary>
-		public static void but_on(GameObject str){
-			str.gameObject.GetComponent<tk2dButton> ().enabled = true;
+		public static void but_on(GameObject obj){
+			obj.gameObject.GetComponent<tk2dButton> ().enabled = true;
 		}
 
 		/// <summary>
@@ -290,8 +290,8 @@ namespace ralsanix
 		/// <summary>
 		/// sprite enable 
 		/// </summary>
-		public static void sprite_on(GameObject str){
-			str.gameObject.GetComponent<SpriteRenderer> ().enabled = true;
+		public static void sprite_on(GameObject obj){
+			obj.gameObject.GetComponent<SpriteRenderer> ().enabled = true;
 		}
 		/// <summary>
 		/// sprite disable by name
@@ -302,8 +302,8 @@ namespace ralsanix
 		/// <summary>
 		/// sprite disable 
 		/// </summary>
-		public static void sprite_off(GameObject str){
-			str.gameObject.GetComponent<SpriteRenderer> ().enabled = false;
+		public static void sprite_off(GameObject obj){
+			obj.gameObject.GetComponent<SpriteRenderer> ().enabled = false;
 		}
 
 		/// <summary>
@@ -316,8 +316,8 @@ namespace ralsanix
 		/// <summary>
 		/// set sorting order 
 		/// </summary>
-		public static void layer(GameObject str,int n){
-			str.gameObject.GetComponent<SpriteRenderer> ().sortingOrder = n;
+		public static void layer(GameObject obj,int n){
+			obj.gameObject.GetComponent<SpriteRenderer> ().sortingOrder = n;
 		}
 
 		/// <summary>
@@ -329,8 +329,8 @@ namespace ralsanix
 		/// <summary>
 		/// animator disable 
 		/// </summary>
-		public static void animator_off(GameObject str){
-			str.gameObject.GetComponent<Animator> ().enabled = false;
+		public static void animator_off(GameObject obj){
+			obj.gameObject.GetComponent<Animator> ().enabled = false;
 		}
 		/// <summary>
 		/// animator enable by name 
@@ -341,8 +341,8 @@ namespace ralsanix
 		/// <summary>
 		/// animator enable 
 		/// </summary>
-		public static void animator_on(GameObject str){
-			str.gameObject.GetComponent<Animator> ().enabled = true;
+		public static void animator_on(GameObject obj){
+			obj.gameObject.GetComponent<Animator> ().enabled = true;
 		}
 
 
@@ -516,8 +516,8 @@ namespace ralsanix
 		/// <summary>
 		/// Pop up special gameobject
 		/// </summary>
-		public static void pop_up(GameObject str){
-			iTween.ScaleTo (str, iTween.Hash ("x",0.8f,"y", 0.8f, "easetype", iTween.EaseType.linear, "time", 0.5f,"looptype",iTween.LoopType.pingPong));
+		public static void pop_up(GameObject obj){
+			iTween.ScaleTo (obj, iTween.Hash ("x",0.8f,"y", 0.8f, "easetype", iTween.EaseType.linear, "time", 0.5f,"looptype",iTween.LoopType.pingPong));
 		}
 
 		/// <summary>
@@ -531,8 +531,8 @@ namespace ralsanix
 		/// <summary>
 		/// Stop Pop up special gameobject
 		/// </summary>
-		public static void pop_Stop(GameObject str){
-			iTween.ScaleTo (str, iTween.Hash ("x",1f,"y", 1f, "easetype", iTween.EaseType.linear, "time", 0.1f));
+		public static void pop_Stop(GameObject obj){
+			iTween.ScaleTo (obj, iTween.Hash ("x",1f,"y", 1f, "easetype", iTween.EaseType.linear, "time", 0.1f));
 		}
 
 
@@ -630,8 +630,8 @@ namespace ralsanix
 		/// <summary>
 		/// Pop up special gameobject
 		/// </summary>
-		public static void pop_up_can(GameObject str){
-			iTween.ScaleTo (str, iTween.Hash ("x",0.4f,"y", 0.4f, "easetype", iTween.EaseType.linear, "time", 0.5f,"looptype",iTween.LoopType.pingPong));
+		public static void pop_up_can(GameObject obj){
+			iTween.ScaleTo (obj, iTween.Hash ("x",0.4f,"y", 0.4f, "easetype", iTween.EaseType.linear, "time", 0.5f,"looptype",iTween.LoopType.pingPong));
 		}
 
 		/// <summary>
@@ -643,8 +643,8 @@ namespace ralsanix
 		/// <summary>
 		/// Stop Pop up special gameobject
 		/// </summary>
-		public static void pop_Stop_can(GameObject str){
-			iTween.ScaleTo (str, iTween.Hash ("x",0.5f,"y", 0.5f, "easetype", iTween.EaseType.linear, "time", 0.1f));
+		public static void pop_Stop_can(GameObject obj){
+			iTween.ScaleTo (obj, iTween.Hash ("x",0.5f,"y", 0.5f, "easetype", iTween.EaseType.linear, "time", 0.1f));
 		}
 
 		/// <summary>
@@ -658,9 +658,9 @@ namespace ralsanix
 		/// <summary>
 		/// Button Interactable 
 		/// </summary>
-		public static void canvas_interratable(GameObject str){
+		public static void canvas_interratable(GameObject obj){
 			
-				str.GetComponent<UnityEngine.UI.Button>().interactable = true;
+				obj.GetComponent<UnityEngine.UI.Button>().interactable = true;
 			}
 			/// <summary>
 			/// Button Non Interactable
@@ -671,9 +671,9 @@ namespace ralsanix
 			/// <summary>
 			/// Button Non Interactable
 			/// </summary>
-			public static void canvas_non_interratable(GameObject str){
+			public static void canvas_non_interratable(GameObject obj){
 				
-				str.GetComponent<UnityEngine.UI.Button>().interactable = false;
+				obj.GetComponent<UnityEngine.UI.Button>().interactable = false;
 			}	
 
 		/// <summary>

@@ -39,9 +39,9 @@ namespace UnityStandardAssets.CrossPlatformInput
         private void EnableControlRig(bool enabled)
         {
             // Only direct children are set active. Grandchildren keep their own state.
-            foreach (Transform VARIABLE in transform)
+            foreach (Transform child in transform)
             {
-                VARIABLE.gameObject.SetActive(enabled);
+                child.gameObject.SetActive(enabled);
             }
         }
     }
