@@ -40,6 +40,6 @@ public class Backold_Position : MonoBehaviour
         iTween.MoveTo(GameObject.Find("Ketchup_Stand"), iTween.Hash("x", -14.25, "y", 7.232937f, "easetype", iTween.EaseType.linear, "time", 1f));
         iTween.ScaleTo(GameObject.Find("3-salid"), iTween.Hash("x", 0.8f, "y", 0.8f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.pingPong));
         // Resets "5-ketchup" to unit scale, which stops showing the 0.8 pulse size.
-        GameObject.Find("5-ketchup").transform.localScale = new Vector3(1, 1, 1);
+        GameObject.Find("5-ketchup").transform.localScale = Vector3.one;
     }
 }

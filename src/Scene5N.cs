@@ -215,7 +215,7 @@ public class Scene5N : MonoBehaviour
         yield return new WaitForSeconds(3f);
         // The pack is turned upright and moved back before it leaves the screen, which undoes the
         // tilt from pouring.
-        iTween.RotateTo(salt_pack, iTween.Hash("rotation", new Vector3(0f, 0f, 0f)));
+        iTween.RotateTo(salt_pack, iTween.Hash("rotation", Vector3.zero));
         iTween.MoveTo(salt_pack, iTween.Hash("position", new Vector3(6f, 0f, 0f), "delay", 0.5f, "time", 0.5f));
         particle.GetComponent<ParticleSystem>().Stop();
         yield return new WaitForSeconds(1f);
@@ -243,7 +243,7 @@ public class Scene5N : MonoBehaviour
     {
         yield return new WaitForSeconds(4f);
         milk_anim.GetComponent<SpriteRenderer>().sprite = empty;
-        iTween.RotateTo(milk_pack, iTween.Hash("rotation", new Vector3(0f, 0f, 0f)));
+        iTween.RotateTo(milk_pack, iTween.Hash("rotation", Vector3.zero));
         iTween.MoveTo(milk_pack, iTween.Hash("position", new Vector3(6f, 0f, 0f), "delay", 0.5f, "time", 0.5f));
         milk_anim.GetComponent<Animator>().enabled = false;
         yield return new WaitForSeconds(1f);
@@ -267,7 +267,7 @@ public class Scene5N : MonoBehaviour
     {
         yield return new WaitForSeconds(4f);
         flour_pack.GetComponent<SpriteRenderer>().sprite = closed_flour;
-        iTween.RotateTo(flour_pack, iTween.Hash("rotation", new Vector3(0f, 0f, 0f)));
+        iTween.RotateTo(flour_pack, iTween.Hash("rotation", Vector3.zero));
         iTween.MoveTo(flour_pack, iTween.Hash("position", new Vector3(6f, 0f, 0f), "delay", 0.5f, "time", 0.5f));
         particle.GetComponent<ParticleSystem>().Stop();
         yield return new WaitForSeconds(1f);
@@ -293,7 +293,7 @@ public class Scene5N : MonoBehaviour
         yield return new WaitForSeconds(4f);
         water_sprite.GetComponent<Animator>().enabled = false;
         water_sprite.GetComponent<SpriteRenderer>().sprite = empty;
-        iTween.RotateTo(water_pack, iTween.Hash("rotation", new Vector3(0f, 0f, 0f)));
+        iTween.RotateTo(water_pack, iTween.Hash("rotation", Vector3.zero));
         iTween.MoveTo(water_pack, iTween.Hash("position", new Vector3(6f, 0f, 0f), "delay", 0.5f, "time", 0.5f));
         particle.GetComponent<ParticleSystem>().Stop();
         yield return new WaitForSeconds(1f);

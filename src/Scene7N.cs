@@ -58,7 +58,7 @@ public class Scene7N : MonoBehaviour {
         handel1_btn.GetComponent<Image>().sprite = switch_off;
         // Parks the indicator at x=730 while the lever animation runs.
         indicator.transform.position = new Vector3(730, 0, 0);
-        iTween.ScaleTo(jar1, iTween.Hash("scale", new Vector3(0f, 0f, 0f), "delay", 0.5f, "time", 1f));
+        iTween.ScaleTo(jar1, iTween.Hash("scale", Vector3.zero, "delay", 0.5f, "time", 1f));
         // iTween calls oncomplete by method name on this object, so renaming handel2_enable breaks
         // the chain to the second lever.
         iTween.ScaleTo(top1, iTween.Hash("scale", new Vector3(64f, 64f, 64f), "delay", 0.5f, "time", 1f, "oncomplete", "handel2_enable", "oncompletetarget", gameObject));
@@ -76,7 +76,7 @@ public class Scene7N : MonoBehaviour {
         handel2_btn.GetComponent<Button>().enabled = false;
         handel2_btn.GetComponent<Image>().sprite = switch_off;
         indicator.transform.position = new Vector3(730, 0, 0);
-        iTween.ScaleTo(jar2, iTween.Hash("scale", new Vector3(0f, 0f, 0f), "delay", 0.5f, "time", 1f));
+        iTween.ScaleTo(jar2, iTween.Hash("scale", Vector3.zero, "delay", 0.5f, "time", 1f));
         // calling_next runs only after both jars have emptied.
         iTween.ScaleTo(top2, iTween.Hash("scale", new Vector3(64f, 64f, 64f), "delay", 0.5f, "time", 1f, "oncomplete", "calling_next", "oncompletetarget", gameObject));
     }

@@ -298,7 +298,7 @@ namespace UnityEngine
         public static int frameCount { get; internal set; }
         /// <summary>Each frame lasts a fiftieth of a second of game time.</summary>
         public static float deltaTime => 0.02f;
-        public static float time => frameCount * 0.02f;
+        public static float time => frameCount * deltaTime;
     }
 
     public enum KeyCode { None, Escape }

@@ -56,7 +56,7 @@ public class ElnerexTests : HostTest
         AssertAt(3.5f, 0, car);
         elnerex.pop_Stop(star);
         Host.Frames(10);
-        Assert.Equal(new Vector3(1, 1, 1), star.transform.localScale);
+        Assert.Equal(Vector3.one, star.transform.localScale);
         AssertAt(4, 0.9f, car);
         Host.Frames(15);
         AssertAt(4, 3, car);

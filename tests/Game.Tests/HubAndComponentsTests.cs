@@ -182,7 +182,7 @@ public class HubAndComponentsTests : HostTest
         Assert.Equal(-8f, more, 0.01f);
         Assert.Equal(-9f, title, 0.01f);
         AssertAt(0, -0.83f, GameObject.Find("play"));
-        Assert.Equal(new Vector3(1, 1, 1), GameObject.Find("title").transform.localScale);
+        Assert.Equal(Vector3.one, GameObject.Find("title").transform.localScale);
     }
 
     [Fact]
