@@ -35,10 +35,48 @@ public class cselection_2 : MonoBehaviour
 
    /// <summary>
    /// PlayerPrefs.GetInt returns 0 for a missing key, so a fresh install shows every recipe locked.
-   /// Update lowers b_bg's alpha by 0.01 a frame, about 100 frames from 1, and starts first_fun
-   /// once because ch is cleared.
    /// </summary>
-   void Awake() { if(PlayerPrefs.GetInt("burger_pref") == 1) { chains[0].SetActive(true); black_win[0].SetActive(false); locks_animes[0].SetActive(false); } if(PlayerPrefs.GetInt("pizza_pref") == 1) { chains[1].SetActive(true); black_win[1].SetActive(false); locks_animes[1].SetActive(false); } if(PlayerPrefs.GetInt("nugget_pref") == 1) { chains[2].SetActive(true); black_win[2].SetActive(false); locks_animes[2].SetActive(false); } } void Start() { ElneRexAds.Show_Mediation_Banner(ElneRexAds.BannerPosition.TopSmart); } void Update() { if(ch) { b_bg.GetComponent<SpriteRenderer>().color = new Color(1f,1f,1f,(b_bg.GetComponent<SpriteRenderer>().color.a - 0.01f)); if(b_bg.GetComponent<SpriteRenderer>().color.a <= 0f) { ch = false; StartCoroutine(first_fun()); } } }
+    void Awake()
+    {
+        if(PlayerPrefs.GetInt("burger_pref") == 1)
+        {
+            chains[0].SetActive(true);
+            black_win[0].SetActive(false);
+            locks_animes[0].SetActive(false);
+        }
+        if(PlayerPrefs.GetInt("pizza_pref") == 1)
+        {
+            chains[1].SetActive(true);
+            black_win[1].SetActive(false);
+            locks_animes[1].SetActive(false);
+        }
+        if(PlayerPrefs.GetInt("nugget_pref") == 1)
+        {
+            chains[2].SetActive(true);
+            black_win[2].SetActive(false);
+            locks_animes[2].SetActive(false);
+        }
+    }
+    void Start()
+    {
+        ElneRexAds.Show_Mediation_Banner(ElneRexAds.BannerPosition.TopSmart);
+    }
+    /// <summary>
+    /// Lowers b_bg's alpha by 0.01 a frame, about 100 frames from 1, and starts first_fun once
+    /// because ch is cleared.
+    /// </summary>
+    void Update()
+    {
+        if(ch)
+        {
+            b_bg.GetComponent<SpriteRenderer>().color = new Color(1f,1f,1f,(b_bg.GetComponent<SpriteRenderer>().color.a - 0.01f));
+            if(b_bg.GetComponent<SpriteRenderer>().color.a <= 0f)
+            {
+                ch = false;
+                StartCoroutine(first_fun());
+            }
+        }
+    }
 	IEnumerator first_fun()
 	{
 		yield return new WaitForSeconds(0.2f);
