@@ -37,7 +37,6 @@ public class Drag_Burger3 : MonoBehaviour
             // Pan trigger re-enabled on drop, since the fade switched it off.
             GameObject.Find("Tawa1").GetComponent<BoxCollider>().enabled = true;
             GameObject.Find("piece3").transform.localPosition = new Vector3(-4.373823f, 1.329227f, 0);
-            // The indicator is hidden here, where Drag_Burger2 turns its own on.
             Indicator.SetActive(false);
             smoke.Stop();
 
