@@ -212,20 +212,20 @@ public class HubAndComponentsTests : HostTest
     {
         var exit = Make("exit");
         exit.transform.position = new Vector3(8, 0, 0);
-        var script = Make("exit_holder", typeof(exit_script));
+        var holder = Make("exit_holder", typeof(exit_script));
         Host.Frames(2);
         AssertAt(8, 0, exit);
         Host.HoldKey(KeyCode.Escape);
         Host.Frame();
         Host.HoldKey(KeyCode.Escape, false);
         AssertAt(0, 0, exit);
-        script.SendMessage("exit_btns", 3);
+        holder.SendMessage("exit_btns", 3);
         AssertAt(8, 0, exit);
-        script.SendMessage("exit_btns", 1);
-        script.SendMessage("exit_btns", 4);
+        holder.SendMessage("exit_btns", 1);
+        holder.SendMessage("exit_btns", 4);
         Assert.Equal(new[] { "http://store.example/apps/studio/pizza-chef", "http://store.example/apps/studio" }, Host.Urls);
         Assert.False(Host.Quit);
-        script.SendMessage("exit_btns", 2);
+        holder.SendMessage("exit_btns", 2);
         Assert.True(Host.Quit);
     }
 

@@ -283,8 +283,8 @@ public class NuggetLinePart1Tests : HostTest
     /// <summary>Builds the mincer, runs its first belt and drops the four pieces onto "collider".</summary>
     static void Scene5()
     {
-        var buttons = new[] { ("bon", 6), ("boff", 6), ("mon", 4), ("moff", 4) }
-            .SelectMany(b => Enumerable.Range(0, b.Item2).Select(i => $"{b.Item1}{(i == 0 ? "" : i)}:{b.Item1}{i + 1}"));
+        var buttons = new[] { (name: "bon", count: 6), (name: "boff", count: 6), (name: "mon", count: 4), (name: "moff", count: 4) }
+            .SelectMany(b => Enumerable.Range(0, b.count).Select(i => $"{b.name}{(i == 0 ? "" : i)}:{b.name}{i + 1}"));
         Scene<scene5>("ff|fff|belts|calbtn|hit|line|pieces|comp|com|msound|qeema-strip|q1|q2|q3|q4|s1|s2|s3|s4|ss", string.Join("|", buttons));
         for (int i = 1; i <= 4; i++) Find("q" + i).transform.localScale = new Vector3(0, 0, 1);
         Find("ss").transform.position = new Vector3(11, 0, 0);
